@@ -2,9 +2,7 @@ using delta;
 using System.Text.Json;
 using System.Globalization;
 using System.Reflection;
-using System.Runtime.InteropServices.JavaScript;
 using System.Text.RegularExpressions;
-using System.Formats.Asn1;
 
 namespace delta
 {
@@ -419,12 +417,14 @@ namespace delta
                             breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
                             {
-                                // Break-even for ETHUSD is scaled by 100 rather than 1000.
-                                breakeven_price = (cashflows + totalfees) / quantity * 100;
+                                // The cash flow holds quantity × entry / 1000: × 10 brings it
+                                // to the 0.01 contract, so the break-even is the entry price
+                                // plus or minus the fees per unit, as in the BTCUSD block.
+                                breakeven_price = (cashflows * 10 + totalfees) / quantity * 100;
                             }
                             else if (open_position1.Getaction() == "sell")
                             {
-                                breakeven_price = (cashflows - totalfees) / quantity * 100;
+                                breakeven_price = (cashflows * 10 - totalfees) / quantity * 100;
                             }
 
                             // These calls overwrite the fee labels written inside the Maker and

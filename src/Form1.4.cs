@@ -14,7 +14,6 @@ using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Numerics;
 using System.Runtime;
-using System.Runtime.InteropServices.JavaScript;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -88,7 +87,7 @@ namespace delta
             var headers = new Http.HttpRequestMessage
             {
                 Method = Http.HttpMethod.Get,
-                RequestUri = new Uri("https://api.india.delta.exchange/v2/positions/margined")
+                RequestUri = new Uri(DeltaApiUrl + "/v2/positions/margined")
             };
             headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             headers.Headers.Add("api-key", ApiKey);
@@ -486,7 +485,7 @@ namespace delta
             var headers = new Http.HttpRequestMessage
             {
                 Method = Http.HttpMethod.Get,
-                RequestUri = new Uri("https://api.india.delta.exchange/v2/users/trading_preferences")
+                RequestUri = new Uri(DeltaApiUrl + "/v2/users/trading_preferences")
             };
             headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             headers.Headers.Add("api-key", ApiKey);
@@ -579,7 +578,7 @@ namespace delta
             var headers = new Http.HttpRequestMessage
             {
                 Method = Http.HttpMethod.Get,
-                RequestUri = new Uri("https://api.india.delta.exchange/v2/wallet/balances")
+                RequestUri = new Uri(DeltaApiUrl + "/v2/wallet/balances")
             };
             headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             headers.Headers.Add("api-key", ApiKey);

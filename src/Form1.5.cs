@@ -29,7 +29,7 @@ namespace delta
             try
             {
                 string email = ent_your_email.Text;
-                string url = $"https://www.membership.example/_functions/CBD2DFAMEMBER/{email}";
+                string url = $"{MembershipUrl}/_functions/CBD2DFAMEMBER/{email}";
                 
                 using (HttpClient client = new HttpClient())
                 {
@@ -51,7 +51,7 @@ namespace delta
                     Thread.Sleep(100);
                     // above api call is to get user id for the email that logged in
                     //below code is to call the api url for plan active status
-                    string url2 = $"https://www.membership.example/_functions/CBD2DFADELTA/{delta_id}";
+                    string url2 = $"{MembershipUrl}/_functions/CBD2DFADELTA/{delta_id}";
 
                     HttpResponseMessage response2 = await client.GetAsync(url2);
                     response2.EnsureSuccessStatusCode();
@@ -75,7 +75,7 @@ namespace delta
                    {
                         if (lbl_plan_active.Text == "ACTIVE")
                         {
-                            string url3 = $"https://www.membership.example/_functions/CBD2DFADELTAEXPIRY";
+                            string url3 = $"{MembershipUrl}/_functions/CBD2DFADELTAEXPIRY";
 
                             HttpResponseMessage response3 = await client.GetAsync(url3);
                             response3.EnsureSuccessStatusCode();
@@ -117,7 +117,7 @@ namespace delta
                             com_expiry_pe.SelectedIndex = 0;
                         }
                      }
-                     string url4 = $"https://www.membership.example/_functions/CBD2DFADELTASYMBOL";
+                     string url4 = $"{MembershipUrl}/_functions/CBD2DFADELTASYMBOL";
 
                             HttpResponseMessage response4 = await client.GetAsync(url4);
                             response4.EnsureSuccessStatusCode();
@@ -260,7 +260,7 @@ namespace delta
                             SubscribeSymbol(symbol);   // subscribe to symbol
 
                             // Define the URL of the API endpoint
-                            string url = $"https://api.india.delta.exchange/v2/products/{symbol}";
+                            string url = $"{DeltaApiUrl}/v2/products/{symbol}";
 
                             // Create an HTTP GET request message
                             HttpRequestMessage request = new HttpRequestMessage
@@ -359,7 +359,7 @@ namespace delta
                             client.DefaultRequestHeaders.Add("User-Agent", "CSharp-HttpClient-App");
 
                             // Send the request and get the response
-                            HttpResponseMessage response1 = await client.PostAsync($"https://api.india.delta.exchange/v2/products/{product_id}/orders/leverage", content);
+                            HttpResponseMessage response1 = await client.PostAsync($"{DeltaApiUrl}/v2/products/{product_id}/orders/leverage", content);
 
                             // Read the response content as string
                             string jsonResponse = await response1.Content.ReadAsStringAsync();
@@ -397,7 +397,7 @@ namespace delta
                             string newSign = BitConverter.ToString(signatureBytes).Replace("-", "").ToLower();
 
                             // Define the URL of the API endpoint
-                            string url = $"https://api.india.delta.exchange/v2/products/{product_id}/orders/leverage";
+                            string url = $"{DeltaApiUrl}/v2/products/{product_id}/orders/leverage";
 
                             // Create an HTTP GET request message
                             HttpRequestMessage request = new HttpRequestMessage
@@ -508,7 +508,7 @@ namespace delta
                     client.DefaultRequestHeaders.Add("User-Agent", "CSharp-HttpClient-App");
 
                     // Send the request and get the response
-                    HttpResponseMessage response1 = await client.PostAsync("https://api.india.delta.exchange/v2/orders", content);
+                    HttpResponseMessage response1 = await client.PostAsync(DeltaApiUrl + "/v2/orders", content);
 
                     // Read the response content as string
                     string jsonResponse = await response1.Content.ReadAsStringAsync();

@@ -14,7 +14,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.WebSockets;
 using System.Reflection.Emit;
-using System.Runtime.InteropServices.JavaScript;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -118,7 +117,7 @@ namespace delta
             var headers = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri($"https://api.india.delta.exchange/v2/orders"),
+                RequestUri = new Uri($"{DeltaApiUrl}/v2/orders"),
             };
             headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             headers.Headers.Add("api-key", ApiKey);
@@ -251,7 +250,7 @@ namespace delta
                     client.DefaultRequestHeaders.Add("signature", newSign);
                     client.DefaultRequestHeaders.Add("timestamp", newTime);
                     client.DefaultRequestHeaders.Add("User-Agent", "CSharp-HttpClient-App");
-                    var response = await client.GetAsync($"https://api.india.delta.exchange/v2/orders/history?page_size={pagesize}");
+                    var response = await client.GetAsync($"{DeltaApiUrl}/v2/orders/history?page_size={pagesize}");
                     var jsonResponse = await response.Content.ReadAsStringAsync();
 
 
@@ -326,14 +325,6 @@ namespace delta
                 Console.WriteLine(ex.Message);
             }
         }
-
-        /// <summary>
-        /// These are static, so every form shares one key pair. They must be set before any signed
-        /// request, because Encoding.UTF8.GetBytes throws on a null string.
-        /// </summary>
-        public static string ApiSecret { get; set; }
-        public static string ApiKey { get; set; }
-
 
         private void com_symbol_pe_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -417,7 +408,7 @@ namespace delta
                     var headers = new HttpRequestMessage
                     {
                         Method = HttpMethod.Get,
-                        RequestUri = new Uri($"https://api.india.delta.exchange/v2/products/" + symbol),
+                        RequestUri = new Uri($"{DeltaApiUrl}/v2/products/" + symbol),
                     };
                     headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                     headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
@@ -487,7 +478,7 @@ namespace delta
                     client.DefaultRequestHeaders.Add("timestamp", newTime);
                     client.DefaultRequestHeaders.Add("User-Agent", "CSharp-HttpClient-App");
                     // This URL must carry the same product id and path that were signed above.
-                    var response = await client.PostAsync($"https://api.india.delta.exchange/v2/products/" + product_id + "/orders/leverage", content);
+                    var response = await client.PostAsync($"{DeltaApiUrl}/v2/products/" + product_id + "/orders/leverage", content);
                     var jsonResponse = await response.Content.ReadAsStringAsync();
                     Console.WriteLine(jsonResponse);
                 }
@@ -525,7 +516,7 @@ namespace delta
                     {
 
                         Method = HttpMethod.Get,
-                        RequestUri = new Uri($"https://api.india.delta.exchange/v2/products/" + product_id + "/orders/leverage"),
+                        RequestUri = new Uri($"{DeltaApiUrl}/v2/products/" + product_id + "/orders/leverage"),
 
                     };
                     headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

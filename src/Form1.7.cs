@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Net.WebSockets;
 using System.Security.Cryptography;
-using System.Runtime.InteropServices.JavaScript;
 using System.Runtime.CompilerServices;
 using delta;
 using shoonya;
@@ -1618,6 +1617,7 @@ namespace delta
             btn_modify_down_ce.Size = new Size(28, 31);
             btn_modify_down_ce.TabIndex = 127;
             btn_modify_down_ce.UseVisualStyleBackColor = true;
+            btn_modify_down_ce.Click += btn_modify_down_ce_Click;
             // 
             // com_expiry_ce
             // 
@@ -1641,6 +1641,7 @@ namespace delta
             btn_modify_up_ce.Size = new Size(29, 29);
             btn_modify_up_ce.TabIndex = 128;
             btn_modify_up_ce.UseVisualStyleBackColor = false;
+            btn_modify_up_ce.Click += btn_modify_up_ce_Click;
             // 
             // label28
             // 
@@ -2162,6 +2163,7 @@ namespace delta
             btn_modify_down_pe.Size = new Size(28, 31);
             btn_modify_down_pe.TabIndex = 127;
             btn_modify_down_pe.UseVisualStyleBackColor = true;
+            btn_modify_down_pe.Click += btn_modify_down_pe_Click;
             // 
             // com_expiry_pe
             // 
@@ -2185,6 +2187,7 @@ namespace delta
             btn_modify_up_pe.Size = new Size(29, 29);
             btn_modify_up_pe.TabIndex = 128;
             btn_modify_up_pe.UseVisualStyleBackColor = false;
+            btn_modify_up_pe.Click += btn_modify_up_pe_Click;
             // 
             // label49
             // 

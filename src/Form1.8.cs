@@ -41,4 +41,17 @@ namespace delta
         public string product_id { get; set; }
     }
 
+    public class EmailSettings
+    {
+        public string email_address { get; set; }
+    }
+
+    public class DeltaBrokerSettings
+    {
+        public string delta_api { get; set; }
+        public string delta_secret { get; set; }
+        public string limit_gap { get; set; }
+        public string leverage_limit { get; set; }
+    }
+
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using shoonya;
+using WebSocketClient;
 using System.Net.Http;
 
 
@@ -26,6 +27,13 @@ namespace delta
         /// </summary>
         public static string ApiSecret { get; set; }
         public static string ApiKey { get; set; }
+        /// <summary>
+        /// The servers' addresses, read once from the DELTA_API_URL, DELTA_SOCKET_URL and
+        /// MEMBERSHIP_URL environment variables, each defaulting to the real server.
+        /// </summary>
+        public static string DeltaApiUrl { get; } = Environment.GetEnvironmentVariable("DELTA_API_URL") ?? "https://api.india.delta.exchange";
+        public static string DeltaSocketUrl { get; } = Environment.GetEnvironmentVariable("DELTA_SOCKET_URL") ?? "wss://socket.india.delta.exchange";
+        public static string MembershipUrl { get; } = Environment.GetEnvironmentVariable("MEMBERSHIP_URL") ?? "https://www.membership.example";
         /// <summary>
         /// These hold null until Form1_Load reads strike.json. Outside code can only read them.
         /// </summary>

@@ -1,0 +1,71 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace delta.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for every form of the tests, and reflection on the
+    /// forms' private members.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly Control marshal;
+
+        static Ui()
+        {
+            var ready = new ManualResetEventSlim();
+            Control created = null;
+            var thread = new Thread(() =>
+            {
+                created = new Control();
+                created.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            marshal = created;
+        }
+
+        public static T Run<T>(Func<T> action) => (T)marshal.Invoke(action);
+
+        public static void Run(Action action) => marshal.Invoke(action);
+
+        /// <summary>A new Form1, shown, as Program.Main builds it.</summary>
+        public static Form1 NewForm() => Run(() => { var form = new Form1(); form.Show(); return form; });
+
+        public static object Call(object target, string name, params object[] args) => Run(() =>
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target, args));
+
+        public static void Click(Form1 form, string handler) => Call(form, handler, null, EventArgs.Empty);
+
+        public static T Get<T>(object target, string field) => Run(() => (T)target.GetType()
+            .GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target));
+
+        public static string Text(object target, string field) => Run(() => Get<Control>(target, field).Text);
+
+        public static void SetText(object target, string field, string text) => Run(() => Get<Control>(target, field).Text = text);
+
+        /// <summary>Polls the condition on the UI thread until it holds, or fails after the limit.</summary>
+        public static void WaitFor(Func<bool> condition, string what, int seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("waited for " + what);
+                }
+                Thread.Sleep(100);
+            }
+        }
+    }
+}
