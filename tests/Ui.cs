@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -38,17 +39,32 @@ namespace delta.Tests
 
         public static void Run(Action action) => marshal.Invoke(action);
 
-        /// <summary>A new Form1, shown, as Program.Main builds it.</summary>
-        public static Form1 NewForm() => Run(() => { var form = new Form1(); form.Show(); return form; });
+        /// <summary>
+        /// A new Form1, shown, as Program.Main builds it. Its load takes the keys from the data
+        /// file, so the stub's keys are put back for the forms that are already open.
+        /// </summary>
+        public static Form1 NewForm() => Run(() =>
+        {
+            var form = new Form1();
+            form.Show();
+            Form1.ApiKey = Stub.Key;
+            Form1.ApiSecret = Stub.Secret;
+            return form;
+        });
 
+        /// <summary>Calls a method of the object, or a static one of the type given as target.</summary>
         public static object Call(object target, string name, params object[] args) => Run(() =>
-            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, args));
+            ((target as Type) ?? target.GetType()).GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target is Type ? null : target, args));
 
         public static void Click(Form1 form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
         public static T Get<T>(object target, string field) => Run(() => (T)target.GetType()
             .GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target));
+
+        /// <summary>Whether a notice that holds the text is open.</summary>
+        public static bool Notice(string text) => Run(() => Application.OpenForms.OfType<shoonya.TimedMessageBoxForm>()
+            .Any(notice => notice.Controls[0].Text.Contains(text)));
 
         public static string Text(object target, string field) => Run(() => Get<Control>(target, field).Text);
 

@@ -15,13 +15,13 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:97
 fi
-dotnet stubs/bin/Debug/net10.0/Stub.dll --urls http://127.0.0.1:5080 >/tmp/delta-stub.log 2>&1 &
+dotnet stubs/bin/Debug/net10.0/Stub.dll --urls "http://127.0.0.1:5080;http://127.0.0.1:5081" >/tmp/delta-stub.log 2>&1 &
 for i in $(seq 1 50); do
   (echo > /dev/tcp/127.0.0.1/5080) 2>/dev/null && break
   sleep 0.2
 done
 
-export MONO_IOMAP=all DELTA_API_URL=http://127.0.0.1:5080 DELTA_SOCKET_URL=ws://127.0.0.1:5080/ MEMBERSHIP_URL=http://127.0.0.1:5080
+export MONO_IOMAP=all DELTA_API_URL=http://127.0.0.1:5080 DELTA_SOCKET_URL=ws://127.0.0.1:5081/ MEMBERSHIP_URL=http://127.0.0.1:5080
 cd tests/bin/Debug/net48
 status=0
 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
