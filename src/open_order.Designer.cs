@@ -442,11 +442,11 @@ namespace delta
 
         private Label lbl_number_ord;
         private Label lbl_product_symbol_ord;
-        private Label lbl_product_id_ord;
-        private Label lbl_orderid_ord;
+        protected Label lbl_product_id_ord;
+        protected Label lbl_orderid_ord;
         private Label lbl_action_ord;
         private Label label1;
-        private Label lbl_quantity_ord;
+        protected Label lbl_quantity_ord;
         private Label label2;
         private Label lbl_price_ord;
         private Label label3;
@@ -468,7 +468,7 @@ namespace delta
         private TextBox ent_depth_sell_3;
         private TextBox ent_depth_sell_qty_3;
         private Button btn_modify_down_ord;
-        private TextBox ent_modify_price_ord;
+        protected TextBox ent_modify_price_ord;
         private Button btn_modify_up_ord;
         private Label label6;
         private Label lbl_quantity_ord_2;

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace delta
 {
     /// <summary>
-    /// One open limit order row: its price can be modified, or the order cancelled.
+    /// One open limit order row: its price can be modified, or the order cancelled. open_trigger
+    /// builds on it.
     /// </summary>
     public partial class open_order : UserControl
     {
@@ -154,7 +155,7 @@ namespace delta
             Form1.StepPrice(ent_modify_price_ord, lbl_limit_diff_ord.Text, -1);
         }
 
-        private void btn_modify_ord_Click(object sender, EventArgs e)
+        protected virtual void btn_modify_ord_Click(object sender, EventArgs e)
         {
             var orderMessage = new
             {

@@ -1,82 +1,16 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace delta
 {
     /// <summary>
-    /// One pending stop order row: price and stop can be modified, or the order cancelled.
+    /// One pending stop order row: an open_order row whose stop can be modified with its price.
     /// </summary>
-    public partial class open_trigger : UserControl
+    public partial class open_trigger : open_order
     {
         public open_trigger()
         {
             InitializeComponent();
-        }
-
-        public void Display_lbl_number_ord(string text)
-        {
-            lbl_number_ord.Text = text;
-        }
-
-        public void Display_lbl_product_symbol_ord(string text)
-        {
-            lbl_product_symbol_ord.Text = text;
-        }
-
-        public void Display_lbl_product_id_ord(string text)
-        {
-            lbl_product_id_ord.Text = text;
-        }
-
-        public void Display_lbl_orderid_ord(string text)
-        {
-            lbl_orderid_ord.Text = text;
-        }
-
-        public void Display_lbl_action_ord(string text)
-        {
-            lbl_action_ord.Text = text;
-        }
-
-        public void Display_lbl_quantity_ord(string text)
-        {
-            lbl_quantity_ord.Text = text;
-        }
-
-        public void Display_lbl_quantity_ord_2(string text)
-        {
-            lbl_quantity_ord_2.Text = text;
-        }
-
-        public void Display_lbl_price_ord(string text)
-        {
-            lbl_price_ord.Text = text;
-        }
-
-        public void Display_ent_modify_price_ord(string text)
-        {
-            ent_modify_price_ord.Text = text;
-        }
-
-        public void Display_lbl_limit_diff_ord(string text)
-        {
-            lbl_limit_diff_ord.Text = text;
-        }
-
-        public void Display_lbl_ltp_ord(string text)
-        {
-            lbl_ltp_ord.Text = text;
-        }
-
-        public void Display_lbl_avg_price_ord(string text)
-        {
-            lbl_avg_price_ord.Text = text;
-        }
-
-        public void Display_lbl_avg_price_ord_2(string text)
-        {
-            lbl_avg_price_ord_2.Text = text;
         }
 
         public void Display_lbl_stoploss_ord(string text)
@@ -89,82 +23,7 @@ namespace delta
             ent_modify_stoploss_ord.Text = text;
         }
 
-        public void Display_ent_depth_buy_1(string text)
-        {
-            ent_depth_buy_1.Text = text;
-        }
-
-        public void Display_ent_depth_buy_2(string text)
-        {
-            ent_depth_buy_2.Text = text;
-        }
-
-        public void Display_ent_depth_buy_3(string text)
-        {
-            ent_depth_buy_3.Text = text;
-        }
-
-        public void Display_ent_depth_buy_qty_1(string text)
-        {
-            ent_depth_buy_qty_1.Text = text;
-        }
-
-        public void Display_ent_depth_buy_qty_2(string text)
-        {
-            ent_depth_buy_qty_2.Text = text;
-        }
-
-        public void Display_ent_depth_buy_qty_3(string text)
-        {
-            ent_depth_buy_qty_3.Text = text;
-        }
-
-        public void Display_ent_depth_sell_1(string text)
-        {
-            ent_depth_sell_1.Text = text;
-        }
-
-        public void Display_ent_depth_sell_2(string text)
-        {
-            ent_depth_sell_2.Text = text;
-        }
-
-        public void Display_ent_depth_sell_3(string text)
-        {
-            ent_depth_sell_3.Text = text;
-        }
-
-        public void Display_ent_depth_sell_qty_1(string text)
-        {
-            ent_depth_sell_qty_1.Text = text;
-        }
-
-        public void Display_ent_depth_sell_qty_2(string text)
-        {
-            ent_depth_sell_qty_2.Text = text;
-        }
-
-        public void Display_ent_depth_sell_qty_3(string text)
-        {
-            ent_depth_sell_qty_3.Text = text;
-        }
-
-        public string Getsymbol()
-        {
-            return lbl_product_symbol_ord.Text;
-        }
-
-        private void btn_modify_up_ord_Click(object sender, EventArgs e)
-        {
-            Form1.StepPrice(ent_modify_price_ord, lbl_limit_diff_ord.Text, 1);
-        }
-
-        private void btn_modify_down_ord_Click(object sender, EventArgs e)
-        {
-            Form1.StepPrice(ent_modify_price_ord, lbl_limit_diff_ord.Text, -1);
-        }
-
-        private void btn_modify_ord_Click(object sender, EventArgs e)
+        protected override void btn_modify_ord_Click(object sender, EventArgs e)
         {
             var orderMessage = new
             {
@@ -175,16 +34,6 @@ namespace delta
                 size = lbl_quantity_ord.Text
             };
             Form1.SendOrder(this, "PUT", orderMessage);
-        }
-
-        private void btn_cancel_ord_Click(object sender, EventArgs e)
-        {
-            var cancelData = new CancelData
-            {
-                id = lbl_orderid_ord.Text,
-                product_id = lbl_product_id_ord.Text
-            };
-            Form1.SendOrder(this, "DELETE", cancelData);
         }
     }
 }

@@ -54,13 +54,28 @@ namespace delta.Tests
 
         /// <summary>Calls a method of the object, or a static one of the type given as target.</summary>
         public static object Call(object target, string name, params object[] args) => Run(() =>
-            ((target as Type) ?? target.GetType()).GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target is Type ? null : target, args));
+        {
+            Type type = (target as Type) ?? target.GetType();
+            while (type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target is Type ? null : target, args);
+        });
 
         public static void Click(Form1 form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
-        public static T Get<T>(object target, string field) => Run(() => (T)target.GetType()
-            .GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target));
+        /// <summary>A field of the object, declared on its type or on a type it builds on.</summary>
+        public static T Get<T>(object target, string field) => Run(() =>
+        {
+            Type type = target.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        });
 
         /// <summary>Whether a notice that holds the text is open.</summary>
         public static bool Notice(string text) => Run(() => Application.OpenForms.OfType<shoonya.TimedMessageBoxForm>()

@@ -29,5 +29,6 @@ mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/
 total=$(grep -o 'Total: [0-9]*' /tmp/delta-tests.log | tail -1 | grep -o '[0-9]*' || echo 0)
 failed=$(grep -o 'Failed: [0-9]*' /tmp/delta-tests.log | tail -1 | grep -o '[0-9]*' || echo 0)
 errors=$(grep -o 'Errors: [0-9]*' /tmp/delta-tests.log | tail -1 | grep -o '[0-9]*' || echo 0)
-echo "$((total - failed)) passed, $((failed + errors)) failed"
+skipped=$(grep -o 'Skipped: [0-9]*' /tmp/delta-tests.log | tail -1 | grep -o '[0-9]*' || echo 0)
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 [ "$status" -eq 0 ] && [ "$total" -gt 0 ] && [ "$((failed + errors))" -eq 0 ]
