@@ -33,6 +33,22 @@ namespace delta.Tests
             thread.Start();
             ready.Wait();
             marshal = created;
+            // The forms are closed and the loop ended before the runner unloads the tests, so
+            // that no paint is cut off halfway.
+            EventHandler stop = (sender, e) =>
+            {
+                marshal.Invoke(new Action(() =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        form.Close();
+                    }
+                    Application.ExitThread();
+                }));
+                thread.Join(5000);
+            };
+            AppDomain.CurrentDomain.DomainUnload += stop;
+            AppDomain.CurrentDomain.ProcessExit += stop;
         }
 
         public static T Run<T>(Func<T> action) => (T)marshal.Invoke(action);
