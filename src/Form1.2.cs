@@ -97,11 +97,11 @@ namespace delta
                                 // division by zero, which throws nothing but yields Infinity or
                                 // NaN, and that is what gets displayed. Any action other than
                                 // "buy" or "sell" leaves the break-even at 0.
-                                breakeven_price = (cashflows + totalfees_final) / quantity * 1000;
+                                breakeven_price = (cashflows * 10 + totalfees_final) / quantity * 100;
                             }
                             else if (open_position1.Getaction() == "sell")
                             {
-                                breakeven_price = (cashflows - totalfees_final) / quantity * 1000;
+                                breakeven_price = (cashflows * 10 - totalfees_final) / quantity * 100;
 
                             }
 

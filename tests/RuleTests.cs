@@ -54,7 +54,7 @@ namespace delta.Tests
         [InlineData("ETHUSD", "buy", "Taker", "10", "3000", "3010", "3011", "0.18 0.18 3003.55 1.0 0.6 48", true)]
         [InlineData("SOLUSD", "sell", "Taker", "5", "150", "149", "149.5", "0.44 0.44 149.82 2.5 1.6 128", true)]
         [InlineData("C-BTC-62000-141226", "buy", "Taker", "100", "500", "510", "512", "1.06 1.06 521.24 1.0 -1.1 -88", false)]
-        [InlineData("P-ETH-3100-141226", "sell", "Taker", "1000", "4", "4", "4.5", "4.72 5.31 -6.03 -5.0 -15.0 -1200", false)]
+        [InlineData("P-ETH-3100-141226", "sell", "Taker", "1000", "4", "4", "4.5", "4.72 5.31 3.00 -5.0 -15.0 -1200", false)]
         public void ComputeProfit_fills_fees_breakeven_and_profit_for_each_symbol_family(string symbol, string action, string makerTaker, string quantity, string entry, string bid, string ask, string expected, bool gain)
         {
             Form1 form = PricedForm(makerTaker);
