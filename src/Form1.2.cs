@@ -16,11 +16,11 @@ namespace delta
         /// </summary>
         private void ComputeProfit()
         {
-            // These two parses run on the calling thread, before any Invoke, with the current
+            // These two parses run on the calling thread, before any Invoke, with the invariant
             // culture and outside any try. Non-numeric text in either box throws here and nothing
             // on the form is updated.
-            float s = float.Parse(ent_btcusd_ltp.Text);
-            float ethvalue = float.Parse(ent_ethusd_ltp.Text);
+            float s = float.Parse(ent_btcusd_ltp.Text, CultureInfo.InvariantCulture);
+            float ethvalue = float.Parse(ent_ethusd_ltp.Text, CultureInfo.InvariantCulture);
             // Control.Invoke blocks until the delegate has run on the UI thread. That is what lets
             // the second Invoke below rely on every row's labels already being rewritten.
             LayoutPanel_position.Invoke(new System.Windows.Forms.MethodInvoker(delegate
@@ -31,17 +31,17 @@ namespace delta
                     if (open_position1 != null)
                     {
                         string symbol = open_position1.Getsymbol();
-                        // Quantity, prices and depth values are parsed with the current culture
+                        // Quantity, prices and depth values are parsed with the invariant culture
                         // and outside the try blocks. One unparsable field stops the whole loop,
                         // so the rows after it keep their old figures.
-                        double quantity = double.Parse(open_position1.Getquantity());
-                        double entryprice = double.Parse(open_position1.Getentryprice());
-                        double avg_price = double.Parse(open_position1.Getaverageprice());
+                        double quantity = double.Parse(open_position1.Getquantity(), CultureInfo.InvariantCulture);
+                        double entryprice = double.Parse(open_position1.Getentryprice(), CultureInfo.InvariantCulture);
+                        double avg_price = double.Parse(open_position1.Getaverageprice(), CultureInfo.InvariantCulture);
 
-                        double depth_buy = double.Parse(open_position1.Get_ent_depth_buy_1());
-                        double depth_sell = double.Parse(open_position1.Get_ent_depth_sell_1());
+                        double depth_buy = double.Parse(open_position1.Get_ent_depth_buy_1(), CultureInfo.InvariantCulture);
+                        double depth_sell = double.Parse(open_position1.Get_ent_depth_sell_1(), CultureInfo.InvariantCulture);
 
-                        double usdvalue = double.Parse(ent_btcusd_ltp.Text);
+                        double usdvalue = double.Parse(ent_btcusd_ltp.Text, CultureInfo.InvariantCulture);
 
                         // Regex.Match finds the pattern anywhere in the symbol, and the five
                         // symbol checks are separate ifs rather than else-ifs. A symbol matching
@@ -88,7 +88,7 @@ namespace delta
                             // The absolute value is taken so that buy and sell positions start
                             // from a positive amount. The side then decides whether fees are added
                             // or subtracted.
-                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow()));
+                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             double breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
                             {
@@ -199,7 +199,7 @@ namespace delta
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos()) * Convert.ToDouble(ent_conversion_rate.Text);
+                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         // Rupees are shown with no decimals; F0 rounds, for
                                         // example 1234.6 becomes "1235".
@@ -259,7 +259,7 @@ namespace delta
 
                             double totalfees = totalfees_final;
 
-                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow()));
+                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             double breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
                             {
@@ -347,7 +347,7 @@ namespace delta
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos()) * Convert.ToDouble(ent_conversion_rate.Text);
+                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
 
@@ -413,7 +413,7 @@ namespace delta
                             // Unlike the capped blocks above, ETHUSD and BTCUSD charge both fees
                             // in full with no minimum taken.
                             double totalfees = feesuptoMillion+ FeesuptoStoplimit;
-                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow()));
+                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
                             {
@@ -509,7 +509,7 @@ namespace delta
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos()) * Convert.ToDouble(ent_conversion_rate.Text);
+                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
 
@@ -665,7 +665,7 @@ namespace delta
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos()) * Convert.ToDouble(ent_conversion_rate.Text);
+                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
 
@@ -719,7 +719,7 @@ namespace delta
                             }
 
                             double totalfees = feesuptoMillion1 + FeesuptoStoplimit1;
-                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow()));
+                            double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
                             {
@@ -810,7 +810,7 @@ namespace delta
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos()) * Convert.ToDouble(ent_conversion_rate.Text);
+                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
 

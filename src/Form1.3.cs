@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net.Http.Json;
 using System.Net.Http;
 using System.Net.WebSockets;
@@ -91,14 +92,13 @@ namespace delta
                                     var closeElement = obj["close"];
                                     ent_ltp_fut.Text = closeElement.ToString();
                                     var markPriceElement = obj["mark_price"];
-                                    // float.Parse uses the current culture. Under a culture with a
-                                    // comma decimal separator, a value such as "65000.5" is read
-                                    // wrongly or throws. Going through float also keeps only about
-                                    // 7 significant digits. For example, "1234567.89" is displayed
-                                    // as "1234567.9". The label therefore may not match the raw
-                                    // text.
-                                    var markPrice = float.Parse(markPriceElement.ToString());
-                                    var markPriceString = markPrice.ToString();
+                                    // float.Parse and ToString use the invariant culture, as the
+                                    // feed's numbers always have a decimal point. Going through
+                                    // float keeps only about 7 significant digits. For example,
+                                    // "1234567.89" is displayed as "1234567.9". The label
+                                    // therefore may not match the raw text.
+                                    var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                    var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                     
                                     lbl_avg_price_fut.Text = markPriceString;
                                 }
@@ -111,8 +111,8 @@ namespace delta
                                     var markPriceElement = obj["mark_price"];
                                     // This uses the same float round trip and culture rules as the
                                     // future mark price above.
-                                    var markPrice = float.Parse(markPriceElement.ToString());
-                                    var markPriceString = markPrice.ToString();
+                                    var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                    var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                     
                                     lbl_avg_price_ce.Text = markPriceString;
                                 }
@@ -126,8 +126,8 @@ namespace delta
                                     var markPriceElement = obj["mark_price"];
                                     // This uses the same float round trip and culture rules as the
                                     // future mark price above.
-                                    var markPrice = float.Parse(markPriceElement.ToString());
-                                    var markPriceString = markPrice.ToString();
+                                    var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                    var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                     
                                     lbl_avg_price_pe.Text = markPriceString;
                                 }
@@ -163,13 +163,13 @@ namespace delta
                                                 // boxes, which show the raw text. Row LTP can
                                                 // therefore show fewer digits, and a non-numeric
                                                 // close throws and ends the whole loop.
-                                                var ltp = float.Parse(closeElement.ToString());
-                                                var Ltp = ltp.ToString();
+                                                var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
+                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
 
                                                 openPos.Display_lbl_ltp_pos(Ltp.ToString());
                                                 var markPriceElement = obj["mark_price"];
-                                                var markPrice = float.Parse(markPriceElement.ToString());
-                                                var markPriceString = markPrice.ToString();
+                                                var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                                var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                                 // Both average-price labels on the row receive the
                                                 // mark price.
                                                 openPos.Display_lbl_avg_price_pos(markPriceString.ToString());
@@ -201,13 +201,13 @@ namespace delta
                                             if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
-                                                var ltp = float.Parse(closeElement.ToString());
-                                                var Ltp = ltp.ToString();
+                                                var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
+                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
 
                                                 openOrder.Display_lbl_ltp_ord(Ltp.ToString());
                                                 var markPriceElement = obj["mark_price"];
-                                                var markPrice = float.Parse(markPriceElement.ToString());
-                                                var markPriceString = markPrice.ToString();
+                                                var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                                var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                                 // Both order average-price labels receive the mark
                                                 // price.
                                                 openOrder.Display_lbl_avg_price_ord(markPriceString.ToString());
@@ -237,13 +237,13 @@ namespace delta
                                             if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
-                                                var ltp = float.Parse(closeElement.ToString());
-                                                var Ltp = ltp.ToString();
+                                                var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
+                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
 
                                                 open_trigger.Display_lbl_ltp_ord(Ltp.ToString());
                                                 var markPriceElement = obj["mark_price"];
-                                                var markPrice = float.Parse(markPriceElement.ToString());
-                                                var markPriceString = markPrice.ToString();
+                                                var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
+                                                var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                                 open_trigger.Display_lbl_avg_price_ord(markPriceString.ToString());
                                                 open_trigger.Display_lbl_avg_price_ord_2(markPriceString.ToString());
                                             }
@@ -534,9 +534,9 @@ namespace delta
                                     }));
 
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
-
+                                    Console.WriteLine(ex.ToString());
                                 }
                                 try
                                 {
@@ -583,9 +583,9 @@ namespace delta
                                     }));
 
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
-
+                                    Console.WriteLine(ex.ToString());
                                 }
                                 try
                                 {
@@ -632,9 +632,9 @@ namespace delta
                                     }));
 
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
-
+                                    Console.WriteLine(ex.ToString());
                                 }
                             }
 

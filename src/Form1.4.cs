@@ -135,9 +135,7 @@ namespace delta
                         // then instead of letting float.Parse throw.
                         if ((string)id["liquidation_price"] != null)
                         {
-                            // float.Parse uses the current culture, so a comma-decimal locale can
-                            // misread the dot-decimal strings from the API.
-                            float liq_price = float.Parse((string)id["liquidation_price"]);
+                            float liq_price = float.Parse((string)id["liquidation_price"], CultureInfo.InvariantCulture);
                             string liq_price_1 = liq_price.ToString("F1", CultureInfo.InvariantCulture);
                             customControl.Display_lbl_liquidation_pos(liq_price_1);
                         }
@@ -145,7 +143,7 @@ namespace delta
                         // Entry price has no null check, so a position without one throws and ends
                         // the loop in the generic catch, leaving earlier rows added and later rows
                         // missing.
-                        float avg_price = float.Parse((string)id["entry_price"]);
+                        float avg_price = float.Parse((string)id["entry_price"], CultureInfo.InvariantCulture);
                         string avg_price_1 = avg_price.ToString("F1", CultureInfo.InvariantCulture);
                         customControl.Display_lbl_price_pos(avg_price_1);
                         customControl.Display_lbl_price_pos_2(avg_price_1);
@@ -153,13 +151,13 @@ namespace delta
                         // Size is signed: a positive value is a long and a negative value is a
                         // short, so the absolute value is shown as quantity while the sign picks
                         // buy or sell below.
-                        float qtysize = Math.Abs(float.Parse((string)id["size"]));
+                        float qtysize = Math.Abs(float.Parse((string)id["size"], CultureInfo.InvariantCulture));
                         string qtysize_1 = qtysize.ToString("F0", CultureInfo.InvariantCulture);
                         customControl.Display_lbl_quantity_pos(qtysize_1);
                         customControl.Display_lbl_quantity_pos_2(qtysize_1);
                         // A size of exactly zero would fall to the else branch and show "sell",
                         // but the filter above has already removed zero-size rows.
-                        if (float.Parse((string)id["size"]) > 0)
+                        if (float.Parse((string)id["size"], CultureInfo.InvariantCulture) > 0)
                         {
                             customControl.Display_lbl_action_pos("buy");
                             customControl.Display_btn_squareoff_limit_pos("sell");

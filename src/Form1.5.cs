@@ -136,8 +136,8 @@ namespace delta
                             root4["items"] = sortedArray4;
                             string sortedJson4 = root4.ToString(Formatting.Indented);
                                 var symbolArray =(JArray) root4["items"];
-                                // Extract 'symbolFuture' field and convert to List<string>
-                                var symbolList = symbolArray.Select(item => (string)item["symbolFuture"]).ToList();
+                                // Extract 'symbolFuture' field and convert to List<string>, skipping missing values
+                                var symbolList = symbolArray.Select(item => (string)item["symbolFuture"]).Where(s => s != null).ToList();
                                 com_symbol_fut.Items.Clear();
                                 com_symbol_fut.Items.AddRange(symbolList.ToArray());
 
@@ -175,7 +175,7 @@ namespace delta
 
                 }
             }
-            catch (HttpRequestException ex)
+            catch (Exception ex)
             {
                
                 lbl_message_login.Text = $"there is error : {ex.Message}";
@@ -248,8 +248,10 @@ namespace delta
                     ent_depth_sell_qty_5_fut.Text = "";
                     lbl_avg_price_fut.Text = "";
                     ent_ltp_fut.Text = "";
+                    ent_product_id_fut.Text = "";
                     // Each of the three requests has its own try so that a failure in one is only
-                    // written to the console and the next still runs.
+                    // written to the console; the two leverage requests run only once the first
+                    // has found the product id.
                     try
                     {
                         using (HttpClient client = new HttpClient())
@@ -287,7 +289,7 @@ namespace delta
                             if (resultObject != null)
                             {
                                 // The product id lives in result.id; if result is missing, the
-                                // product id box keeps whatever it held before.
+                                // product id box stays empty from the clearing above.
                                 long userId = (long)resultObject["id"];
                                 ent_product_id_fut.Text = userId.ToString();
 
@@ -299,14 +301,18 @@ namespace delta
                     {
                         Console.WriteLine(ex.Message);
                     }
+                    if (ent_product_id_fut.Text == "")
+                    {
+                        return;
+                    }
                     // Set the variables with the actual values
                     try
                     {
                         using (HttpClient client = new HttpClient())
                         {
                             // Product id is read back from the text box that the first request
-                            // filled; if that request failed, the box is empty or still shows the
-                            // earlier product, and this call signs and posts for that value.
+                            // filled; if that request failed, the box is empty and this call and
+                            // the next are skipped.
                             string product_id = ent_product_id_fut.Text;
                             string leverage_fut = ent_leverage_limit.Text;
                             // Timestamp is whole seconds since the Unix epoch in UTC, for example
@@ -525,8 +531,13 @@ namespace delta
                     Invoke(new Action(() => i()));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Invoke(new Action(() =>
+                {
+                    var tick_form = new TimedMessageBoxForm(ex.Message, 10000);
+                    tick_form.Show();
+                }));
             }
         }
     }

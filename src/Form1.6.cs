@@ -270,7 +270,7 @@ namespace delta
                         dt.Columns.Add("created_at", typeof(string));
 
                         // If the response has no "result", this enumeration throws and the handler
-                        // only logs the message.
+                        // shows the message.
                         foreach (JToken item in resultObject)
                         {
                             dt.Rows.Add((string)item["product_symbol"],
@@ -322,7 +322,11 @@ namespace delta
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                Invoke(new Action(() =>
+                {
+                    TimedMessageBoxForm form = new TimedMessageBoxForm(ex.Message.ToString(), 1000);
+                    form.Show();
+                }));
             }
         }
 
@@ -425,7 +429,7 @@ namespace delta
 
                         // Later steps read the product id from this box, not from a variable. If
                         // the lookup fails, the box stays empty from the clearing above, and the
-                        // leverage path becomes "/v2/products//orders/leverage".
+                        // leverage steps are skipped.
                         ent_productid_pe.Text = userId.ToString();
 
                     }
@@ -435,6 +439,10 @@ namespace delta
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+            if (ent_productid_pe.Text == "")
+            {
+                return;
             }
 
             Thread.Sleep(100);

@@ -50,7 +50,9 @@ namespace delta
 
         /// <summary>
         /// Sends an order call (POST, PUT or DELETE on /v2/orders) through SendSignedAsync and
-        /// shows the exchange's answer for ten seconds, as btnbuy_limit_fut_Click does.
+        /// shows the exchange's answer, or why there is none, for ten seconds, as
+        /// btnbuy_limit_fut_Click does. The owner may be a row that a refresh has disposed; the
+        /// error notice needs no owner, as the handlers that call this run on the UI thread.
         /// </summary>
         internal static async void SendOrder(Control owner, string method, object orderMessage)
         {
@@ -65,7 +67,7 @@ namespace delta
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                new TimedMessageBoxForm(ex.Message, 10000).Show();
             }
         }
 
@@ -226,7 +228,8 @@ namespace delta
 
         /// <summary>
         /// The call's twin of on_select_pe: builds the instrument name, subscribes it, looks up
-        /// its product id, then sets the leverage and shows what the exchange reads back.
+        /// its product id, then, when it has one, sets the leverage and shows what the exchange
+        /// reads back.
         /// </summary>
         private async void on_select_ce()
         {
@@ -265,6 +268,10 @@ namespace delta
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+            if (ent_productid_ce.Text == "")
+            {
+                return;
             }
 
             try

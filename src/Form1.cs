@@ -236,8 +236,9 @@ namespace delta
             {
                 if(ent_delta_userid.Text == lbl_delta_userid.Text)
                 {
-                    // The handler is added on every successful click and never removed here.
-                    // Clicking twice therefore makes each message run Computetiicksstart twice.
+                    // The handler is removed before it is added, so clicking twice still runs
+                    // Computetiicksstart once for each message.
+                    WebSocketManager.Instance.MessageReceived -= Computetiicksstart;
                     WebSocketManager.Instance.MessageReceived += Computetiicksstart;
                     // Ensure connection is open
                     await WebSocketManager.Instance.ConnectAsync();

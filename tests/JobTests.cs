@@ -146,6 +146,24 @@ namespace delta.Tests
             Ui.WaitFor(() => Ui.Notice("\"success\":true"), "the exchange's answer");
             Stub.Api("DELETE", "/v2/orders", new { id = (string)order["id"], product_id = (string)order["product_id"] });
 
+            // An order that cannot be sent, here for want of a secret, says why: the BUY handler
+            // and the SELL one through SendOrder.
+            int failed = Ui.Run(() =>
+            {
+                Form1.ApiSecret = null;
+                try
+                {
+                    Ui.Click(form, "btnbuy_limit_fut_Click");
+                    Ui.Click(form, "btnsell_limit_fut_Click");
+                }
+                finally
+                {
+                    Form1.ApiSecret = Stub.Secret;
+                }
+                return Application.OpenForms.OfType<shoonya.TimedMessageBoxForm>().Count(notice => notice.Controls[0].Text.Contains("String reference not set"));
+            });
+            Assert.Equal(2, failed);
+
             int before = (int?)Stub.Position("ETHUSD")?["size"] ?? 0;
             Ui.Click(form, "btnsell_market_fut_Click");
             Ui.WaitFor(() => ((int?)Stub.Position("ETHUSD")?["size"] ?? 0) == before - 1, "the market sell");
@@ -188,8 +206,12 @@ namespace delta.Tests
         {
             Form1 form = Stub.Started();
             Stub.Api("POST", "/v2/orders", new { product_symbol = "SOLUSD", size = "2", side = "buy", order_type = "market_order" });
-            open_position row = Stub.Row<open_position>(form, "LayoutPanel_position", r => r.Getsymbol() == "SOLUSD");
+            open_position row = null;
+            // Rows are read the same on a machine whose decimal separator is a comma.
+            Ui.InCulture("de-DE", () => row = Stub.Row<open_position>(form, "LayoutPanel_position", r => r.Getsymbol() == "SOLUSD"));
             Assert.Equal("sell", Ui.Text(row, "btn_squareoff_limit_pos"));
+            float entry = float.Parse((string)Stub.Position("SOLUSD")["entry_price"], CultureInfo.InvariantCulture);
+            Assert.Equal(entry.ToString("F1", CultureInfo.InvariantCulture), Ui.Text(row, "lbl_price_pos"));
             Ui.Run(() =>
             {
                 Ui.Get<TextBox>(row, "ent_modify_price_pos").Text = "2";

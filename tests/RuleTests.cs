@@ -79,6 +79,10 @@ namespace delta.Tests
             Assert.Equal("1.8", Ui.Text(form, "ent_total_pos"));
             Assert.Equal("144", Ui.Text(form, "ent_total_pos_inr"));
             Assert.Equal(Color.Honeydew, Ui.Run(() => Ui.Get<TextBox>(form, "ent_total_pos_inr").BackColor));
+            // The same figures on a machine whose decimal separator is a comma.
+            Ui.InCulture("de-DE", () => Ui.Call(form, "ComputeProfit"));
+            Assert.Equal("1.8", Ui.Text(form, "ent_total_pos"));
+            Assert.Equal("144", Ui.Text(form, "ent_total_pos_inr"));
 
             AddPosition(form, "BTCUSD", "sell", "100", "60000", "60020", "60100", "60150");
             Ui.Call(form, "ComputeProfit");
@@ -140,9 +144,14 @@ namespace delta.Tests
             Assert.Equal(new[] { "60010.5", "60011.25" }, new[] { "lbl_ltp_ord", "lbl_avg_price_ord" }.Select(label => Ui.Text(order, label)));
             Assert.Equal(new[] { "98", "97.5" }, new[] { "lbl_ltp_ord", "lbl_avg_price_ord_2" }.Select(label => Ui.Text(trigger, label)));
 
+            // A comma-decimal culture reads the feed's prices the same.
+            Ui.InCulture("de-DE", () => Ui.Call(form, "ComputeTicks", Ticker("BTCUSD", "60020.5", "60021.25")));
+            Assert.Equal("60021.25", Ui.Text(form, "lbl_avg_price_fut"));
+            Assert.Equal("60021.25", Ui.Text(order, "lbl_avg_price_ord"));
+
             // A ticker without both prices leaves the boxes as they are.
             Ui.Call(form, "ComputeTicks", "{\"type\":\"v2/ticker\",\"symbol\":\"BTCUSD\",\"description\":\"d\",\"close\":1}");
-            Assert.Equal("60010.5", Ui.Text(form, "ent_ltp_fut"));
+            Assert.Equal("60020.5", Ui.Text(form, "ent_ltp_fut"));
             Ui.Run(() => form.Close());
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -100,6 +101,24 @@ namespace delta.Tests
         public static string Text(object target, string field) => Run(() => Get<Control>(target, field).Text);
 
         public static void SetText(object target, string field, string text) => Run(() => Get<Control>(target, field).Text = text);
+
+        /// <summary>
+        /// Runs the body in the named culture, as on a machine set to it. Invoke takes the caller's
+        /// culture to the UI thread, and the program's awaits keep it.
+        /// </summary>
+        public static void InCulture(string name, Action body)
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
+        }
 
         /// <summary>Polls the condition on the UI thread until it holds, or fails after the limit.</summary>
         public static void WaitFor(Func<bool> condition, string what, int seconds = 15)
