@@ -21,7 +21,7 @@ namespace delta
 
 
 
-    internal class MyData
+    internal class StrikeCodes
     {
         /// <summary>
         /// Stays null unless set or filled during deserialization.

@@ -165,7 +165,7 @@ namespace delta
             label28 = new System.Windows.Forms.Label();
             btnbuy_market_ce = new System.Windows.Forms.Button();
             com_strike_ce = new System.Windows.Forms.ComboBox();
-            btnsell_stoploss_ce = new System.Windows.Forms.Button();
+            btnsell_market_ce = new System.Windows.Forms.Button();
             label27 = new System.Windows.Forms.Label();
             com_symbol_ce = new System.Windows.Forms.ComboBox();
             btnbuy_limit_ce = new System.Windows.Forms.Button();
@@ -1237,7 +1237,7 @@ namespace delta
             panel2.Controls.Add(label28);
             panel2.Controls.Add(btnbuy_market_ce);
             panel2.Controls.Add(com_strike_ce);
-            panel2.Controls.Add(btnsell_stoploss_ce);
+            panel2.Controls.Add(btnsell_market_ce);
             panel2.Controls.Add(label27);
             panel2.Controls.Add(com_symbol_ce);
             panel2.Controls.Add(btnbuy_limit_ce);
@@ -1674,16 +1674,16 @@ namespace delta
             com_strike_ce.TabIndex = 137;
             com_strike_ce.SelectedIndexChanged += com_strike_ce_SelectedIndexChanged;
             // 
-            // btnsell_stoploss_ce
+            // btnsell_market_ce
             // 
-            btnsell_stoploss_ce.Font = new Font("Microsoft Sans Serif", 11.25F);
-            btnsell_stoploss_ce.Location = new Point(40, 402);
-            btnsell_stoploss_ce.Name = "btnsell_stoploss_ce";
-            btnsell_stoploss_ce.Size = new Size(118, 44);
-            btnsell_stoploss_ce.TabIndex = 136;
-            btnsell_stoploss_ce.Text = "SELL Market";
-            btnsell_stoploss_ce.UseVisualStyleBackColor = true;
-            btnsell_stoploss_ce.Click += btnsell_stoploss_ce_Click;
+            btnsell_market_ce.Font = new Font("Microsoft Sans Serif", 11.25F);
+            btnsell_market_ce.Location = new Point(40, 402);
+            btnsell_market_ce.Name = "btnsell_market_ce";
+            btnsell_market_ce.Size = new Size(118, 44);
+            btnsell_market_ce.TabIndex = 136;
+            btnsell_market_ce.Text = "SELL Market";
+            btnsell_market_ce.UseVisualStyleBackColor = true;
+            btnsell_market_ce.Click += btnsell_market_ce_Click;
             // 
             // label27
             // 

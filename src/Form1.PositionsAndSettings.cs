@@ -427,13 +427,13 @@ namespace delta
         .ToDictionary(pair => pair.Key, pair => pair.Value);
 
 
-            var myData = new MyData
+            var strikeCodes = new StrikeCodes
             {
                 BTCUSD = btcusd_data,
                 ETHUSD = ethusd_data
             };
 
-            string jsonString = Json.JsonSerializer.Serialize(myData, new JsonSerializerOptions { WriteIndented = true });
+            string jsonString = Json.JsonSerializer.Serialize(strikeCodes, new JsonSerializerOptions { WriteIndented = true });
 
             // Write JSON to a file
             System.IO.File.WriteAllText("Data\\strike.json", jsonString);
@@ -453,7 +453,7 @@ namespace delta
             // Access and assign values to variables
             if (jsondata != null)
             {
-                // Both keys always exist here because MyData was written with both properties,
+                // Both keys always exist here because StrikeCodes was written with both properties,
                 // even when no strikes are checked, in which case the lists are empty.
                 btcusd_strike_code = jsondata["BTCUSD"].Values.ToList();
                 ethusd_strike_code = jsondata["ETHUSD"].Values.ToList();

@@ -141,8 +141,7 @@ namespace delta
             MarketOrder(ent_ins_ce.Text, ent_quantity_ce.Text, "buy");
         }
 
-        // The call's sell-market button, in the place of the put's btnsell_market_pe.
-        private void btnsell_stoploss_ce_Click(object sender, EventArgs e)
+        private void btnsell_market_ce_Click(object sender, EventArgs e)
         {
             MarketOrder(ent_ins_ce.Text, ent_quantity_ce.Text, "sell");
         }

@@ -80,11 +80,11 @@ namespace delta
 
 
             // 1. Read email information.
-            string jsonFilePath = "Data\\email.json";
+            string emailFilePath = "Data\\email.json";
             // Read the JSON content from the file
-            string jsonFileContent = File.ReadAllText(jsonFilePath);
+            string emailFileContent = File.ReadAllText(emailFilePath);
             // Convert the JSON content to the email settings type
-            var email_config_data = JsonSerializer.Deserialize<EmailSettings>(jsonFileContent);
+            var email_config_data = JsonSerializer.Deserialize<EmailSettings>(emailFileContent);
             // Deserialize returns null only for a JSON null literal. In that case the e-mail box
             // stays empty.
             if (email_config_data != null)
@@ -94,18 +94,18 @@ namespace delta
 
 
             // 2. Read Delta Broker API.
-            string jsonFilePath2 = "Data\\delta_broker_settings.json";
+            string brokerFilePath = "Data\\delta_broker_settings.json";
             // Read the JSON content from the file
-            string jsonFileContent2 = File.ReadAllText(jsonFilePath2);
+            string brokerFileContent = File.ReadAllText(brokerFilePath);
             // Convert the JSON content to the broker settings type
-            var data_2 = JsonSerializer.Deserialize<DeltaBrokerSettings>(jsonFileContent2);
+            var broker_settings = JsonSerializer.Deserialize<DeltaBrokerSettings>(brokerFileContent);
             // If the file is a JSON null, ApiKey and ApiSecret stay null.
-            if (data_2 != null)
+            if (broker_settings != null)
             {
-                ent_kite_api_key.Text = data_2.delta_api;
-                ent_kite_api_secret.Text = data_2.delta_secret;
-                ent_limit_diff.Text = data_2.limit_gap;
-                ent_leverage_limit.Text = data_2.leverage_limit;
+                ent_kite_api_key.Text = broker_settings.delta_api;
+                ent_kite_api_secret.Text = broker_settings.delta_secret;
+                ent_limit_diff.Text = broker_settings.limit_gap;
+                ent_leverage_limit.Text = broker_settings.leverage_limit;
                 // The static key and secret are copied from the text boxes, so code that reads
                 // Form1.ApiKey sees the values loaded at startup.
                 ApiKey = ent_kite_api_key.Text;
@@ -115,20 +115,20 @@ namespace delta
 
             // 3. Read Strike file
             //Select the strike CODE
-            var jsonFileContent3 = System.IO.File.ReadAllText("Data\\strike.json");
+            var strikeFileContent = System.IO.File.ReadAllText("Data\\strike.json");
             // The file must hold an object of objects with string values. Only the inner values
             // are used, and the inner keys are dropped. "BTCUSD" and "ETHUSD" must both be
-            // present, or the indexer throws KeyNotFoundException and the rest of Form_Load does
+            // present, or the indexer throws KeyNotFoundException and the rest of Form1_Load does
             // not run.
-            var data_3 = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(jsonFileContent3);
+            var strike_codes = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(strikeFileContent);
             // If the file holds the JSON literal null, both strike code lists stay null. The check
             // loops further down then throw a NullReferenceException.
-            if (data_3 != null)
+            if (strike_codes != null)
             {
                 // Values keeps the dictionary's order. Duplicate values stay in the list, which
                 // does no harm because the list is only used for Contains checks.
-                btcusd_strike_code = data_3["BTCUSD"].Values.ToList();
-                ethusd_strike_code = data_3["ETHUSD"].Values.ToList();
+                btcusd_strike_code = strike_codes["BTCUSD"].Values.ToList();
+                ethusd_strike_code = strike_codes["ETHUSD"].Values.ToList();
             }
 
             // These are fixed strike steps for the picker. Each thousand holds 000, 200, 400, 500,
@@ -237,9 +237,9 @@ namespace delta
                 if(ent_delta_userid.Text == lbl_delta_userid.Text)
                 {
                     // The handler is removed before it is added, so clicking twice still runs
-                    // Computetiicksstart once for each message.
-                    WebSocketManager.Instance.MessageReceived -= Computetiicksstart;
-                    WebSocketManager.Instance.MessageReceived += Computetiicksstart;
+                    // ComputeTicksStart once for each message.
+                    WebSocketManager.Instance.MessageReceived -= ComputeTicksStart;
+                    WebSocketManager.Instance.MessageReceived += ComputeTicksStart;
                     // Ensure connection is open
                     await WebSocketManager.Instance.ConnectAsync();
                     // Authenticate
@@ -271,7 +271,7 @@ namespace delta
         /// is posted back to the form through Invoke. Ticks and profit are only computed while the
         /// active-position box reads "ACTIVE".
         /// </summary>
-        private void Computetiicksstart(string message)
+        private void ComputeTicksStart(string message)
         {
             //ensure active  position is active.
             if(ent_active_pos.Text == "ACTIVE")
@@ -418,7 +418,7 @@ namespace delta
         private TextBox ent_modify_price_ce;
         private Button btnsell_limit_ce;
         private Button btnbuy_limit_ce;
-        private Button btnsell_stoploss_ce;
+        private Button btnsell_market_ce;
         private Button btnbuy_market_ce;
         private Panel panel2;
         private Label label39;
