@@ -19,7 +19,7 @@ namespace delta
             // These two parses run on the calling thread, before any Invoke, with the invariant
             // culture and outside any try. Non-numeric text in either box throws here and nothing
             // on the form is updated.
-            float s = float.Parse(ent_btcusd_ltp.Text, CultureInfo.InvariantCulture);
+            float btcvalue = float.Parse(ent_btcusd_ltp.Text, CultureInfo.InvariantCulture);
             float ethvalue = float.Parse(ent_ethusd_ltp.Text, CultureInfo.InvariantCulture);
             // Control.Invoke blocks until the delegate has run on the UI thread. That is what lets
             // the second Invoke below rely on every row's labels already being rewritten.
@@ -47,44 +47,41 @@ namespace delta
                         // symbol checks are separate ifs rather than else-ifs. A symbol matching
                         // more than one pattern is processed by each matching block in turn, and
                         // the last matching block's label values are the ones left on screen.
-                        Match matchsol = Regex.Match(symbol, @"-ETH");
-                        if (matchsol.Success)
+                        if (Regex.IsMatch(symbol, @"-ETH"))
                         {
                             // Contract value for these symbols is quantity × 0.01 × the ETH last
                             // price. For example, quantity 10 at 3000 gives 300, and 300 × 0.00015
                             // × 1.18 gives about 0.053.
                             double contivalue = quantity * 0.01 * ethvalue;
-                            double feesuptoMillion = contivalue * .00015 * 1.18;
+                            double fees_cap = contivalue * .00015 * 1.18;
                             // Second fee candidate, based on the entry price. Quantity 10 at entry
                             // 50 gives 10 × 0.01 × 50 × 0.100 × 1.18 = 0.59. The smaller of this
-                            // and feesuptoMillion is charged, so feesuptoMillion acts as a cap.
-                            double FeesuptoStoplimit = quantity * .01 * entryprice * .100 * 1.18; ; //FeesuptoStoplimit
+                            // and fees_cap is charged, so fees_cap acts as a cap.
+                            double entry_fees_premium = quantity * .01 * entryprice * .100 * 1.18;
 
                             double feescalc_entry = 0;
-                            if (FeesuptoStoplimit < feesuptoMillion)
+                            if (entry_fees_premium < fees_cap)
                             {
-                                feescalc_entry = FeesuptoStoplimit;
+                                feescalc_entry = entry_fees_premium;
                             }
                             else
                             {
-                                feescalc_entry = feesuptoMillion;
+                                feescalc_entry = fees_cap;
                             }
 
                             // Exit fee uses the same formula on the average price and is capped by
-                            // the same feesuptoMillion figure as the entry fee.
-                            double FeesuptoStoplimitExit = quantity * .01 * avg_price * .100 * 1.18;
+                            // the same fees_cap figure as the entry fee.
+                            double exit_fees_premium = quantity * .01 * avg_price * .100 * 1.18;
                             double feescalc_exit = 0;
-                            if (FeesuptoStoplimitExit < feesuptoMillion)
+                            if (exit_fees_premium < fees_cap)
                             {
-                                feescalc_exit = FeesuptoStoplimitExit;
+                                feescalc_exit = exit_fees_premium;
                             }
                             else
                             {
-                                feescalc_exit = feesuptoMillion;
+                                feescalc_exit = fees_cap;
                             }
-                            double totalfees_final = feescalc_entry + feescalc_exit;
-
-                            double totalfees = totalfees_final;
+                            double totalfees = feescalc_entry + feescalc_exit;
                             // The absolute value is taken so that buy and sell positions start
                             // from a positive amount. The side then decides whether fees are added
                             // or subtracted.
@@ -93,15 +90,15 @@ namespace delta
                             if (open_position1.Getaction() == "buy")
                             {
                                 // For a buy, fees raise the price needed to break even; for a
-                                // sell, line 76 lowers it. A quantity of zero makes this a double
+                                // sell, they lower it. A quantity of zero makes this a double
                                 // division by zero, which throws nothing but yields Infinity or
                                 // NaN, and that is what gets displayed. Any action other than
                                 // "buy" or "sell" leaves the break-even at 0.
-                                breakeven_price = (cashflows * 10 + totalfees_final) / quantity * 100;
+                                breakeven_price = (cashflows * 10 + totalfees) / quantity * 100;
                             }
                             else if (open_position1.Getaction() == "sell")
                             {
-                                breakeven_price = (cashflows * 10 - totalfees_final) / quantity * 100;
+                                breakeven_price = (cashflows * 10 - totalfees) / quantity * 100;
 
                             }
 
@@ -127,21 +124,21 @@ namespace delta
                                     if (entryprice > 0)
                                     {
                                         double entry_amount = quantity * entryprice;
-                                        // cont_ethvalue uses the best buy depth and prices a buy
-                                        // position's close; cont_ethvalue1 uses the best sell
+                                        // close_value_buy uses the best buy depth and prices a buy
+                                        // position's close; close_value_sell uses the best sell
                                         // depth and prices a sell's close.
-                                        double cont_ethvalue = quantity * depth_buy;
-                                        double cont_ethvalue1 = quantity * depth_sell;
+                                        double close_value_buy = quantity * depth_buy;
+                                        double close_value_sell = quantity * depth_sell;
 
                                         double profit_usd = 0;
-                                        double profit_inr = 0;
+                                        double net_profit_usd = 0;
                                         // Profit is computed and displayed in two passes, first
-                                        // for "buy" and then at line 125 for "sell". For a buy,
+                                        // for "buy" and then for "sell". For a buy,
                                         // the second pass keeps profit_usd and repeats the same
                                         // output. For a sell, the first pass shows 0 minus fees,
                                         // which the second pass then overwrites. The labels end
                                         // with the values from the second pass.
-                                        if (open_position1.Getaction() == "buy") profit_usd = (cont_ethvalue - entry_amount) / 100;
+                                        if (open_position1.Getaction() == "buy") profit_usd = (close_value_buy - entry_amount) / 100;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -150,11 +147,10 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        // Despite its name, profit_inr is still the USD profit
-                                        // minus totalfees. The rupee figure is produced only at
-                                        // line 154.
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        // net_profit_usd is the USD profit minus totalfees. The
+                                        // rupee figure is produced further down.
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -166,11 +162,11 @@ namespace delta
 
                                         }
                                         string profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        string profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        string profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
-                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - cont_ethvalue1) / 100;
+                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - close_value_sell) / 100;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -179,8 +175,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -194,18 +190,18 @@ namespace delta
 
 
                                         profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
+                                        double profit_inr = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
                                         // Rupees are shown with no decimals; F0 rounds, for
                                         // example 1234.6 becomes "1235".
-                                        string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
+                                        string profit_inr_text = profit_inr.ToString("F0", CultureInfo.InvariantCulture);
 
-                                        open_position1.Display_lbl_profit_pos_inr(profit_after_fees3);
+                                        open_position1.Display_lbl_profit_pos_inr(profit_inr_text);
 
 
 
@@ -224,40 +220,37 @@ namespace delta
 
                         }
 
-                        Match matchsol_BTC = Regex.Match(symbol, @"-BTC");
-                        if (matchsol_BTC.Success)
+                        if (Regex.IsMatch(symbol, @"-BTC"))
                         {
                             // The BTC variants use a 0.001 contract multiplier against the BTC
                             // last price. For example, quantity 100 at 60000 gives 6000, and 6000
                             // × 0.00015 × 1.18 gives about 1.06.
                             double contivalue = quantity * 0.001 * usdvalue;
-                            double feesuptoMillion = contivalue * .00015 * 1.18;
-                            double FeesuptoStoplimit = quantity * 0.001 * entryprice * .100 * 1.18; ; //FeesuptoStoplimit
+                            double fees_cap = contivalue * .00015 * 1.18;
+                            double entry_fees_premium = quantity * 0.001 * entryprice * .100 * 1.18;
 
                             double feescalc_entry = 0;
-                            if (FeesuptoStoplimit < feesuptoMillion)
+                            if (entry_fees_premium < fees_cap)
                             {
-                                feescalc_entry = FeesuptoStoplimit;
+                                feescalc_entry = entry_fees_premium;
                             }
                             else
                             {
-                                feescalc_entry = feesuptoMillion;
+                                feescalc_entry = fees_cap;
                             }
 
 
-                            double FeesuptoStoplimitExit = quantity * .001 * avg_price * .100 * 1.18;
+                            double exit_fees_premium = quantity * .001 * avg_price * .100 * 1.18;
                             double feescalc_exit = 0;
-                            if (FeesuptoStoplimitExit < feesuptoMillion)
+                            if (exit_fees_premium < fees_cap)
                             {
-                                feescalc_exit = FeesuptoStoplimitExit;
+                                feescalc_exit = exit_fees_premium;
                             }
                             else
                             {
-                                feescalc_exit = feesuptoMillion;
+                                feescalc_exit = fees_cap;
                             }
-                            double totalfees_final = feescalc_entry + feescalc_exit;
-
-                            double totalfees = totalfees_final;
+                            double totalfees = feescalc_entry + feescalc_exit;
 
                             double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             double breakeven_price = 0;
@@ -265,11 +258,11 @@ namespace delta
                             {
                                 // Uses the same × 1000 scaling as the ETH block, even though this
                                 // block's contract multiplier is 0.001 rather than 0.01.
-                                breakeven_price = (cashflows + totalfees_final) / quantity * 1000;
+                                breakeven_price = (cashflows + totalfees) / quantity * 1000;
                             }
                             else if (open_position1.Getaction() == "sell")
                             {
-                                breakeven_price = (cashflows - totalfees_final) / quantity * 1000;
+                                breakeven_price = (cashflows - totalfees) / quantity * 1000;
                             }
 
 
@@ -286,13 +279,13 @@ namespace delta
                                     if (entryprice > 0)
                                     {
                                         double entry_amount = quantity * entryprice;
-                                        double cont_ethvalue = quantity * depth_buy;
-                                        double cont_ethvalue1 = quantity * depth_sell;
+                                        double close_value_buy = quantity * depth_buy;
+                                        double close_value_sell = quantity * depth_sell;
                                         double profit_usd = 0;
-                                        double profit_inr = 0;
+                                        double net_profit_usd = 0;
                                         // Here the price difference is divided by 1000, whereas
                                         // the "-ETH" and ETHUSD blocks divide by 100.
-                                        if (open_position1.Getaction() == "buy") profit_usd = (cont_ethvalue - entry_amount) / 1000;
+                                        if (open_position1.Getaction() == "buy") profit_usd = (close_value_buy - entry_amount) / 1000;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -301,8 +294,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -314,11 +307,11 @@ namespace delta
 
                                         }
                                         string profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        string profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        string profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
-                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - cont_ethvalue1) / 1000;
+                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - close_value_sell) / 1000;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -327,8 +320,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -342,16 +335,16 @@ namespace delta
 
 
                                         profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
+                                        double profit_inr = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
-                                        string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
+                                        string profit_inr_text = profit_inr.ToString("F0", CultureInfo.InvariantCulture);
 
-                                        open_position1.Display_lbl_profit_pos_inr(profit_after_fees3);
+                                        open_position1.Display_lbl_profit_pos_inr(profit_inr_text);
 
                                     }
 
@@ -371,14 +364,12 @@ namespace delta
                         // 0.0002 for "Maker" and 0.0005 for "Taker", each × 1.18. Any other text
                         // leaves both fees at 0, so the break-even collapses to the cash flow
                         // alone.
-                        Match matchsol_sol = Regex.Match(symbol, @"ETHUSD");
-                        if (matchsol_sol.Success)
+                        if (Regex.IsMatch(symbol, @"ETHUSD"))
                         {
-                            string makertaker;
-                            makertaker = com_maker_taker.Text;
+                            string makertaker = com_maker_taker.Text;
                             double contivalue = 0;
-                            double feesuptoMillion = 0;
-                            double FeesuptoStoplimit = 0;
+                            double entry_fees = 0;
+                            double exit_fees = 0;
                             double breakeven_price = 0;
                             if (makertaker == "Maker")
                             {
@@ -386,33 +377,33 @@ namespace delta
                                 // at 3000 × 0.01 = 300, and 300 × 0.0005 × 1.18 = 0.177 as a
                                 // taker. The exit fee uses the buy-side depth price for both buy
                                 // and sell positions.
-                                contivalue = quantity * entryprice * 0.01; //contivalue
-                                feesuptoMillion = contivalue * .0002 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice * 0.01;
+                                entry_fees = contivalue * .0002 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy * 0.01;
-                                FeesuptoStoplimit = exit_amount1 * .0002 * 1.18;
+                                double exit_amount = quantity * depth_buy * 0.01;
+                                exit_fees = exit_amount * .0002 * 1.18;
                                 
-                                // This shows the entry fee in the exit label. Line 361 replaces it
-                                // with the exit fee, so the final display depends on that later
+                                // This shows the entry fee in the exit label. The call after the
+                                // Taker branch replaces it with the exit fee, so the final display depends on that later
                                 // call staying in place.
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
                             }
                             if (makertaker == "Taker")
                             {
-                                contivalue = quantity * entryprice * 0.01; //contivalue
-                                feesuptoMillion = contivalue * .0005 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice * 0.01;
+                                entry_fees = contivalue * .0005 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy * 0.01;
-                                FeesuptoStoplimit = exit_amount1 * .0005 * 1.18;
+                                double exit_amount = quantity * depth_buy * 0.01;
+                                exit_fees = exit_amount * .0005 * 1.18;
                                 
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
                             }
 
                             // Unlike the capped blocks above, ETHUSD and BTCUSD charge both fees
                             // in full with no minimum taken.
-                            double totalfees = feesuptoMillion+ FeesuptoStoplimit;
+                            double totalfees = entry_fees+ exit_fees;
                             double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
@@ -429,14 +420,11 @@ namespace delta
 
                             // These calls overwrite the fee labels written inside the Maker and
                             // Taker branches, so these are the values that stay on screen.
-                            string feescalc_entry_sol1 = feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_entry_fees_pos(feescalc_entry_sol1);
+                            open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                            string feescalc_exit_sol1 = FeesuptoStoplimit.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_exit_fees_pos(feescalc_exit_sol1);
+                            open_position1.Display_lbl_exit_fees_pos(exit_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                            string breakeven_price1 = breakeven_price.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_breakeven_pos(breakeven_price1);
+                            open_position1.Display_lbl_breakeven_pos(breakeven_price.ToString("F2", CultureInfo.InvariantCulture));
 
                             if (quantity > 0)
                             {
@@ -447,14 +435,14 @@ namespace delta
                                     if (entryprice > 0)
                                     {
                                         double entry_amount = quantity * entryprice;
-                                        double cont_ethvalue = quantity * depth_buy;
-                                        double cont_ethvalue1 = quantity * depth_sell;
+                                        double close_value_buy = quantity * depth_buy;
+                                        double close_value_sell = quantity * depth_sell;
 
                                         double profit_usd = 0;
-                                        double profit_inr = 0;
+                                        double net_profit_usd = 0;
                                         // Profit here is divided by 100, matching the 0.01
                                         // contract multiplier used for this symbol's fees.
-                                        if (open_position1.Getaction() == "buy") profit_usd = (cont_ethvalue - entry_amount) / 100;
+                                        if (open_position1.Getaction() == "buy") profit_usd = (close_value_buy - entry_amount) / 100;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -463,8 +451,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -476,11 +464,11 @@ namespace delta
 
                                         }
                                         string profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        string profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        string profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
-                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - cont_ethvalue1) / 100;
+                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - close_value_sell) / 100;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -489,8 +477,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -504,16 +492,16 @@ namespace delta
 
 
                                         profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
+                                        double profit_inr = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
-                                        string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
+                                        string profit_inr_text = profit_inr.ToString("F0", CultureInfo.InvariantCulture);
 
-                                        open_position1.Display_lbl_profit_pos_inr(profit_after_fees3); ;
+                                        open_position1.Display_lbl_profit_pos_inr(profit_inr_text);
 
 
                                     }
@@ -532,43 +520,41 @@ namespace delta
 
                         // SOLUSD has no contract multiplier: fees and profit use quantity × price
                         // directly.
-                        Match matchsol_sol1 = Regex.Match(symbol, @"SOLUSD");
-                        if (matchsol_sol1.Success)
+                        if (Regex.IsMatch(symbol, @"SOLUSD"))
                         {
-                            string makertaker;
-                            makertaker = com_maker_taker.Text;
+                            string makertaker = com_maker_taker.Text;
                             double contivalue = 0;
-                            double feesuptoMillion = 0;
-                            double FeesuptoStoplimit = 0;
+                            double entry_fees = 0;
+                            double exit_fees = 0;
                             double breakeven_price = 0;
                             if (makertaker == "Maker")
                             {
                                 // For example, quantity 5 at 150 gives 750, and as a maker 750 ×
                                 // 0.0002 × 1.18 gives about 0.177.
-                                contivalue = quantity * entryprice; //contivalue
-                                feesuptoMillion = contivalue * .0002 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice;
+                                entry_fees = contivalue * .0002 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy;
-                                FeesuptoStoplimit = exit_amount1 * .0002 * 1.18;
+                                double exit_amount = quantity * depth_buy;
+                                exit_fees = exit_amount * .0002 * 1.18;
                                 
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
                             }
                             if (makertaker == "Taker")
                             {
-                                contivalue = quantity * entryprice; //contivalue
-                                feesuptoMillion = contivalue * .0005 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice;
+                                entry_fees = contivalue * .0005 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy;
-                                FeesuptoStoplimit = exit_amount1 * .0005 * 1.18;
+                                double exit_amount = quantity * depth_buy;
+                                exit_fees = exit_amount * .0005 * 1.18;
                                 
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture));
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
                             }
 
-                            double totalfees = feesuptoMillion + FeesuptoStoplimit;
+                            double totalfees = entry_fees + exit_fees;
 
                             // SOLUSD's break-even is derived from contivalue (quantity × entry
                             // price) rather than the cash flow, with no scaling, so it comes out
@@ -585,14 +571,11 @@ namespace delta
                                 breakeven_price = (contivalue - totalfees) / quantity;
                             }
 
-                            string feescalc_entry_sol1 = feesuptoMillion.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_entry_fees_pos(feescalc_entry_sol1);
+                            open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                            string feescalc_exit_sol1 = FeesuptoStoplimit.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_exit_fees_pos(feescalc_exit_sol1);
+                            open_position1.Display_lbl_exit_fees_pos(exit_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                            string breakeven_price1 = breakeven_price.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_breakeven_pos(breakeven_price1);
+                            open_position1.Display_lbl_breakeven_pos(breakeven_price.ToString("F2", CultureInfo.InvariantCulture));
 
                             if (quantity > 0)
                             {
@@ -603,14 +586,14 @@ namespace delta
                                     if (entryprice > 0)
                                     {
                                         double entry_amount = quantity * entryprice;
-                                        double cont_ethvalue = quantity * depth_buy;
-                                        double cont_ethvalue1 = quantity * depth_sell;
+                                        double close_value_buy = quantity * depth_buy;
+                                        double close_value_sell = quantity * depth_sell;
 
                                         double profit_usd = 0;
-                                        double profit_inr = 0;
+                                        double net_profit_usd = 0;
                                         // The price difference is not divided here, because SOLUSD
                                         // carries no contract multiplier.
-                                        if (open_position1.Getaction() == "buy") profit_usd = (cont_ethvalue - entry_amount);
+                                        if (open_position1.Getaction() == "buy") profit_usd = (close_value_buy - entry_amount);
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -619,8 +602,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -632,11 +615,11 @@ namespace delta
 
                                         }
                                         string profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        string profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        string profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
-                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - cont_ethvalue1);
+                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - close_value_sell);
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -645,8 +628,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -660,16 +643,16 @@ namespace delta
 
 
                                         profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
+                                        double profit_inr = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
-                                        string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
+                                        string profit_inr_text = profit_inr.ToString("F0", CultureInfo.InvariantCulture);
 
-                                        open_position1.Display_lbl_profit_pos_inr(profit_after_fees3); ;
+                                        open_position1.Display_lbl_profit_pos_inr(profit_inr_text);
 
                                     }
 
@@ -687,38 +670,36 @@ namespace delta
 
                         // BTCUSD uses the 0.001 multiplier. For example, quantity 100 at entry
                         // 60000 gives 6000, and 6000 × 0.0005 × 1.18 = 3.54 as a taker.
-                        Match matchsol_btc1 = Regex.Match(symbol, @"BTCUSD");
-                        if (matchsol_btc1.Success)
+                        if (Regex.IsMatch(symbol, @"BTCUSD"))
                         {
-                            string makertaker1;
-                            makertaker1 = com_maker_taker.Text;
+                            string makertaker = com_maker_taker.Text;
 
-                            double contivalue1 = 0;
-                            double feesuptoMillion1 = 0;
-                            double FeesuptoStoplimit1 = 0;
+                            double contivalue = 0;
+                            double entry_fees = 0;
+                            double exit_fees = 0;
                             double breakeven_price = 0;
-                            if (makertaker1 == "Maker")
+                            if (makertaker == "Maker")
                             {
-                                contivalue1 = quantity * entryprice * 0.001; //contivalue
-                                feesuptoMillion1 = contivalue1 * .0002 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion1.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice * 0.001;
+                                entry_fees = contivalue * .0002 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy * 0.001;
-                                FeesuptoStoplimit1 = exit_amount1 * .0002 * 1.18;
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion1.ToString("F2", CultureInfo.InvariantCulture));
+                                double exit_amount = quantity * depth_buy * 0.001;
+                                exit_fees = exit_amount * .0002 * 1.18;
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
                             }
-                            if (makertaker1 == "Taker")
+                            if (makertaker == "Taker")
                             {
-                                contivalue1 = quantity * entryprice * 0.001; //contivalue
-                                feesuptoMillion1 = contivalue1 * .0005 * 1.18;
-                                open_position1.Display_lbl_entry_fees_pos(feesuptoMillion1.ToString("F2", CultureInfo.InvariantCulture));
+                                contivalue = quantity * entryprice * 0.001;
+                                entry_fees = contivalue * .0005 * 1.18;
+                                open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                                double exit_amount1 = quantity * depth_buy * 0.001;
-                                FeesuptoStoplimit1 = exit_amount1 * .0005 * 1.18;
-                                open_position1.Display_lbl_exit_fees_pos(feesuptoMillion1.ToString("F2", CultureInfo.InvariantCulture));
+                                double exit_amount = quantity * depth_buy * 0.001;
+                                exit_fees = exit_amount * .0005 * 1.18;
+                                open_position1.Display_lbl_exit_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
                             }
 
-                            double totalfees = feesuptoMillion1 + FeesuptoStoplimit1;
+                            double totalfees = entry_fees + exit_fees;
                             double cashflows = Math.Abs(double.Parse(open_position1.Getcashflow(), CultureInfo.InvariantCulture));
                             breakeven_price = 0;
                             if (open_position1.Getaction() == "buy")
@@ -732,13 +713,10 @@ namespace delta
                                 breakeven_price = (cashflows - totalfees) / quantity * 1000;
                             }
 
-                            string feescalc_entry_sol1 = feesuptoMillion1.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_entry_fees_pos(feescalc_entry_sol1);
+                            open_position1.Display_lbl_entry_fees_pos(entry_fees.ToString("F2", CultureInfo.InvariantCulture));
 
-                            string feescalc_exit_sol1 = FeesuptoStoplimit1.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_exit_fees_pos(feescalc_exit_sol1);
-                            string breakeven_price1 = breakeven_price.ToString("F2", CultureInfo.InvariantCulture);
-                            open_position1.Display_lbl_breakeven_pos(breakeven_price1);
+                            open_position1.Display_lbl_exit_fees_pos(exit_fees.ToString("F2", CultureInfo.InvariantCulture));
+                            open_position1.Display_lbl_breakeven_pos(breakeven_price.ToString("F2", CultureInfo.InvariantCulture));
 
                             if (quantity > 0)
                             {
@@ -749,13 +727,13 @@ namespace delta
                                     if (entryprice > 0)
                                     {
                                         double entry_amount = quantity * entryprice;
-                                        double cont_ethvalue = quantity * depth_buy;
-                                        double cont_ethvalue1 = quantity * depth_sell;
+                                        double close_value_buy = quantity * depth_buy;
+                                        double close_value_sell = quantity * depth_sell;
                                         double profit_usd = 0;
-                                        double profit_inr = 0;
+                                        double net_profit_usd = 0;
                                         // Profit is divided by 1000 to match the 0.001 contract
                                         // multiplier.
-                                        if (open_position1.Getaction() == "buy") profit_usd = (cont_ethvalue - entry_amount) / 1000;
+                                        if (open_position1.Getaction() == "buy") profit_usd = (close_value_buy - entry_amount) / 1000;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -764,8 +742,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -777,11 +755,11 @@ namespace delta
 
                                         }
                                         string profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        string profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        string profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
-                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - cont_ethvalue1) / 1000;
+                                        if (open_position1.Getaction() == "sell") profit_usd = (entry_amount - close_value_sell) / 1000;
                                         if (profit_usd > 0)
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.Honeydew;
@@ -790,8 +768,8 @@ namespace delta
                                         {
                                             open_position1.lbl_before_profit_pos_BackColor = Color.SeaShell;
                                         }
-                                        profit_inr = profit_usd - totalfees;
-                                        if (profit_inr > 0)
+                                        net_profit_usd = profit_usd - totalfees;
+                                        if (net_profit_usd > 0)
                                         {
                                             open_position1.lbl_profit_pos_BackColor = Color.Honeydew;
                                             open_position1.lbl_profit_pos_inr_BackColor = Color.Honeydew;
@@ -805,16 +783,16 @@ namespace delta
 
 
                                         profit_before_fees = profit_usd.ToString("F1", CultureInfo.InvariantCulture);
-                                        profit_after_fees = profit_inr.ToString("F1", CultureInfo.InvariantCulture);
+                                        profit_after_fees = net_profit_usd.ToString("F1", CultureInfo.InvariantCulture);
 
                                         open_position1.Display_lbl_before_profit_pos(profit_before_fees);
                                         open_position1.Display_lbl_profit_pos(profit_after_fees);
 
-                                        double profit_after_fees1 = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
+                                        double profit_inr = Convert.ToDouble(open_position1.Get_profit_pos(), CultureInfo.InvariantCulture) * Convert.ToDouble(ent_conversion_rate.Text, CultureInfo.InvariantCulture);
 
-                                        string profit_after_fees3 = profit_after_fees1.ToString("F0", CultureInfo.InvariantCulture);
+                                        string profit_inr_text = profit_inr.ToString("F0", CultureInfo.InvariantCulture);
 
-                                        open_position1.Display_lbl_profit_pos_inr(profit_after_fees3);
+                                        open_position1.Display_lbl_profit_pos_inr(profit_inr_text);
 
                                     }
 
