@@ -6,10 +6,8 @@ using System.Net.WebSockets;
 using System.Text.Json.Nodes;
 using System.Windows.Forms;
 using System.Text.Json;
-using static System.Collections.Specialized.BitVector32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static System.Resources.ResXFileRef;
 
 namespace delta
 {
@@ -21,10 +19,10 @@ namespace delta
 
             // DateTime.Now is the local clock, not UTC, so the time box shows local time. It is
             // refreshed on every message, including ones that are not parsed or not recognised.
-            DateTime utcNow = DateTime.Now;
-            ent_timenow.Text = utcNow.ToString("HH:mm:ss");
+            DateTime now = DateTime.Now;
+            ent_timenow.Text = now.ToString("HH:mm:ss");
 
-            // Step 1: Attempt to parse the raw WebSocket message into a JsonNode
+            // Attempt to parse the raw WebSocket message into a JsonNode
             // We'll use a try-catch block to handle any malformed JSON strings.
             try
             {
@@ -46,35 +44,33 @@ namespace delta
                         // prices. A "type" key marks order, position or order-book messages. Both
                         // checks are independent, so a message carrying both keys goes through
                         // both branches.
-                        bool bb6 = obj.ContainsKey("description");
-                        bool bbs = obj.ContainsKey("type");
+                        bool hasDescription = obj.ContainsKey("description");
+                        bool hasType = obj.ContainsKey("type");
                         // This is null when the message has no "symbol" key. Every later
                         // symbol.ToString() then throws NullReferenceException, which ends that
                         // try block. Orders and positions messages never read symbol, so they are
                         // unaffected.
                         var symbol = obj["symbol"];
-                        // Step 3: Check if the required keys exist before proceeding
+                        // Check if the required keys exist before proceeding
 
-                        if (bb6 == true)
+                        if (hasDescription)
                         {
                             // Everything up to the catch below shares one try. A failure in an
                             // earlier instrument, such as float.Parse on a bad mark_price, skips
                             // the instruments after it in this message.
                             try
                             {
-                                var ltpSymbol0 = "BTCUSD";
                                 // Both close and mark_price must be present even though only close
                                 // is shown here. A message carrying only one of them leaves the
                                 // box unchanged.
-                                if (symbol.ToString() == ltpSymbol0 && obj["close"] != null && obj["mark_price"] != null)
+                                if (symbol.ToString() == "BTCUSD" && obj["close"] != null && obj["mark_price"] != null)
                                 {
 
                                     var closeElement = obj["close"];
                                     ent_btcusd_ltp.Text = closeElement.ToString();
 
                                 }
-                                var ltpSymbol = "ETHUSD";
-                                if (symbol.ToString() == ltpSymbol && obj["close"] != null && obj["mark_price"] != null)
+                                if (symbol.ToString() == "ETHUSD" && obj["close"] != null && obj["mark_price"] != null)
                                 {
 
                                     var closeElement = obj["close"];
@@ -164,16 +160,16 @@ namespace delta
                                                 // therefore show fewer digits, and a non-numeric
                                                 // close throws and ends the whole loop.
                                                 var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
-                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
+                                                var ltpString = ltp.ToString(CultureInfo.InvariantCulture);
 
-                                                openPos.Display_lbl_ltp_pos(Ltp.ToString());
+                                                openPos.Display_lbl_ltp_pos(ltpString);
                                                 var markPriceElement = obj["mark_price"];
                                                 var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
                                                 var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                                 // Both average-price labels on the row receive the
                                                 // mark price.
-                                                openPos.Display_lbl_avg_price_pos(markPriceString.ToString());
-                                                openPos.Display_lbl_avg_price_pos_2(markPriceString.ToString());
+                                                openPos.Display_lbl_avg_price_pos(markPriceString);
+                                                openPos.Display_lbl_avg_price_pos_2(markPriceString);
                                             }
                                         }
                                     }
@@ -202,16 +198,16 @@ namespace delta
                                             {
                                                 var closeElement = obj["close"];
                                                 var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
-                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
+                                                var ltpString = ltp.ToString(CultureInfo.InvariantCulture);
 
-                                                openOrder.Display_lbl_ltp_ord(Ltp.ToString());
+                                                openOrder.Display_lbl_ltp_ord(ltpString);
                                                 var markPriceElement = obj["mark_price"];
                                                 var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
                                                 var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
                                                 // Both order average-price labels receive the mark
                                                 // price.
-                                                openOrder.Display_lbl_avg_price_ord(markPriceString.ToString());
-                                                openOrder.Display_lbl_avg_price_ord_2(markPriceString.ToString());
+                                                openOrder.Display_lbl_avg_price_ord(markPriceString);
+                                                openOrder.Display_lbl_avg_price_ord_2(markPriceString);
                                             }
                                         }
                                     }
@@ -229,23 +225,23 @@ namespace delta
                                 {
                                     foreach (var control in LayoutPanel_trigger.Controls)
                                     {
-                                        if (control is open_trigger open_trigger)
+                                        if (control is open_trigger openTrigger)
                                         {
                                             // This follows the same matching and float rules as
                                             // the position rows.
-                                            var symbol1 = open_trigger.Getsymbol();
+                                            var symbol1 = openTrigger.Getsymbol();
                                             if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
                                                 var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
-                                                var Ltp = ltp.ToString(CultureInfo.InvariantCulture);
+                                                var ltpString = ltp.ToString(CultureInfo.InvariantCulture);
 
-                                                open_trigger.Display_lbl_ltp_ord(Ltp.ToString());
+                                                openTrigger.Display_lbl_ltp_ord(ltpString);
                                                 var markPriceElement = obj["mark_price"];
                                                 var markPrice = float.Parse(markPriceElement.ToString(), CultureInfo.InvariantCulture);
                                                 var markPriceString = markPrice.ToString(CultureInfo.InvariantCulture);
-                                                open_trigger.Display_lbl_avg_price_ord(markPriceString.ToString());
-                                                open_trigger.Display_lbl_avg_price_ord_2(markPriceString.ToString());
+                                                openTrigger.Display_lbl_avg_price_ord(markPriceString);
+                                                openTrigger.Display_lbl_avg_price_ord_2(markPriceString);
                                             }
                                         }
                                     }
@@ -262,7 +258,7 @@ namespace delta
 
                         // The "type" branch runs even when the "description" branch has already
                         // run for this message.
-                        if (bbs == true)
+                        if (hasType)
                         {
                             // The indexer throws if "type" maps to JSON null, and the outer catch
                             // logs that.
@@ -312,8 +308,7 @@ namespace delta
                                 {
                                     // Depth is shown only for the currently selected future
                                     // symbol.
-                                    var l2ob = com_symbol_fut.Text;
-                                    if (symbol.ToString() == l2ob)
+                                    if (symbol.ToString() == com_symbol_fut.Text)
                                     {
                                         // Exactly five levels per side are read by index. If a
                                         // side has fewer entries, the indexer throws at the first
@@ -376,8 +371,7 @@ namespace delta
                                 try
                                 {
                                     // Only the currently selected call symbol is matched.
-                                    var l2obce = ent_ins_ce.Text;
-                                    if (symbol.ToString() == l2obce)
+                                    if (symbol.ToString() == ent_ins_ce.Text)
                                     {
                                         // This block has the same five-level requirement and
                                         // partial-update behaviour as the future depth block.
@@ -432,8 +426,7 @@ namespace delta
                                 try
                                 {
                                     // Only the currently selected put symbol is matched.
-                                    var l2obpe = ent_ins_pe.Text;
-                                    if (symbol.ToString() == l2obpe)
+                                    if (symbol.ToString() == ent_ins_pe.Text)
                                     {
                                         // This block has the same five-level requirement and
                                         // partial-update behaviour as the future depth block.
@@ -595,37 +588,37 @@ namespace delta
                                     {
                                         foreach (var control in LayoutPanel_trigger.Controls)
                                         {
-                                            if (control is open_trigger open_trigger)
+                                            if (control is open_trigger openTrigger)
                                             {
-                                                var symbol1 = open_trigger.Getsymbol();
+                                                var symbol1 = openTrigger.Getsymbol();
 
                                                 if (symbol.ToString() == symbol1)
                                                 {
 
                                                     var buy1limit = obj["buy"][0]["limit_price"];
-                                                    open_trigger.Display_ent_depth_buy_1(buy1limit.ToString());
+                                                    openTrigger.Display_ent_depth_buy_1(buy1limit.ToString());
                                                     var buy1qty = obj["buy"][0]["size"];
-                                                    open_trigger.Display_ent_depth_buy_qty_1(buy1qty.ToString());
+                                                    openTrigger.Display_ent_depth_buy_qty_1(buy1qty.ToString());
                                                     var buy2limit = obj["buy"][1]["limit_price"];
-                                                    open_trigger.Display_ent_depth_buy_2(buy2limit.ToString());
+                                                    openTrigger.Display_ent_depth_buy_2(buy2limit.ToString());
                                                     var buy2qty = obj["buy"][1]["size"];
-                                                    open_trigger.Display_ent_depth_buy_qty_2(buy2qty.ToString());
+                                                    openTrigger.Display_ent_depth_buy_qty_2(buy2qty.ToString());
                                                     var buy3limit = obj["buy"][2]["limit_price"];
-                                                    open_trigger.Display_ent_depth_buy_3(buy3limit.ToString());
+                                                    openTrigger.Display_ent_depth_buy_3(buy3limit.ToString());
                                                     var buy3qty = obj["buy"][2]["size"];
-                                                    open_trigger.Display_ent_depth_buy_qty_3(buy3qty.ToString());
+                                                    openTrigger.Display_ent_depth_buy_qty_3(buy3qty.ToString());
                                                     var sell1limit = obj["sell"][0]["limit_price"];
-                                                    open_trigger.Display_ent_depth_sell_1(sell1limit.ToString());
+                                                    openTrigger.Display_ent_depth_sell_1(sell1limit.ToString());
                                                     var sell1qty = obj["sell"][0]["size"];
-                                                    open_trigger.Display_ent_depth_sell_qty_1(sell1qty.ToString());
+                                                    openTrigger.Display_ent_depth_sell_qty_1(sell1qty.ToString());
                                                     var sell2limit = obj["sell"][1]["limit_price"];
-                                                    open_trigger.Display_ent_depth_sell_2(sell2limit.ToString());
+                                                    openTrigger.Display_ent_depth_sell_2(sell2limit.ToString());
                                                     var sell2qty = obj["sell"][1]["size"];
-                                                    open_trigger.Display_ent_depth_sell_qty_2(sell2qty.ToString());
+                                                    openTrigger.Display_ent_depth_sell_qty_2(sell2qty.ToString());
                                                     var sell3limit = obj["sell"][2]["limit_price"];
-                                                    open_trigger.Display_ent_depth_sell_3(sell3limit.ToString());
+                                                    openTrigger.Display_ent_depth_sell_3(sell3limit.ToString());
                                                     var sell3qty = obj["sell"][2]["size"];
-                                                    open_trigger.Display_ent_depth_sell_qty_3(sell3qty.ToString());
+                                                    openTrigger.Display_ent_depth_sell_qty_3(sell3qty.ToString());
                                                 }
                                             }
                                         }
