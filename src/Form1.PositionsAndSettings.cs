@@ -84,16 +84,16 @@ namespace delta
             // The HMAC is sent as lowercase hex with no dashes, 64 characters for SHA-256.
             string newSign = BitConverter.ToString(signatureBytes).Replace("-", "").ToLower();
 
-            var headers = new Http.HttpRequestMessage
+            var request = new Http.HttpRequestMessage
             {
                 Method = Http.HttpMethod.Get,
                 RequestUri = new Uri(DeltaApiUrl + "/v2/positions/margined")
             };
-            headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            headers.Headers.Add("api-key", ApiKey);
-            headers.Headers.Add("signature", newSign);
-            headers.Headers.Add("timestamp", newTime);
-            headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Add("api-key", ApiKey);
+            request.Headers.Add("signature", newSign);
+            request.Headers.Add("timestamp", newTime);
+            request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
 
 
             try
@@ -102,22 +102,22 @@ namespace delta
                 {
                     // The response body is parsed whatever the status code, so an error reply
                     // reaches the JSON filter and shows no rows rather than raising.
-                    Http.HttpResponseMessage response = await client.SendAsync(headers);
+                    Http.HttpResponseMessage response = await client.SendAsync(request);
 
                     // Read response content
                     string jsonResponse = await response.Content.ReadAsStringAsync();
-                    Console.WriteLine(jsonResponse.ToString());
+                    Console.WriteLine(jsonResponse);
 
                     JObject obj = JsonConvert.DeserializeObject<JObject>(jsonResponse);
                     // The filter keeps any object at any depth whose size is not the string "0";
                     // closed positions with size zero are dropped, so the tab count and row
                     // numbering cover open positions only.
-                    IEnumerable<JToken> Position_object = obj.SelectTokens("..[?(@.size != '0')]");
+                    IEnumerable<JToken> positions = obj.SelectTokens("..[?(@.size != '0')]");
 
-                    int total_position_open = Position_object.Count();
+                    int total_position_open = positions.Count();
                     tabControl1.TabPages[3].Text = $"Position {total_position_open}";
                     int index = 0;
-                    foreach (JObject id in Position_object)
+                    foreach (JObject position in positions)
                     {
                         index += 1;
                         // Create a new instance of the UserControl
@@ -125,17 +125,17 @@ namespace delta
                         string limit = ent_limit_diff.Text;
                         customControl.Display_lbl_limit_diff_pos(limit);
                         customControl.Display_lbl_number_pos(index.ToString());
-                        customControl.Display_lbl_product_symbol_pos((string)id["product_symbol"]);
-                        customControl.Display_lbl_product_id_pos((string)id["product_id"]);
+                        customControl.Display_lbl_product_symbol_pos((string)position["product_symbol"]);
+                        customControl.Display_lbl_product_id_pos((string)position["product_id"]);
                         // Each open position starts a ticker and order book subscription for its
                         // symbol; the task is not awaited, so a send failure is not caught here.
-                        SubscribeSymbol((string)id["product_symbol"]);
+                        SubscribeSymbol((string)position["product_symbol"]);
                         customControl.Display_lbl_maker_pos(com_maker_taker.Text);
                         // Liquidation price may be null in the response; the label is left unset
                         // then instead of letting float.Parse throw.
-                        if ((string)id["liquidation_price"] != null)
+                        if ((string)position["liquidation_price"] != null)
                         {
-                            float liq_price = float.Parse((string)id["liquidation_price"], CultureInfo.InvariantCulture);
+                            float liq_price = float.Parse((string)position["liquidation_price"], CultureInfo.InvariantCulture);
                             string liq_price_1 = liq_price.ToString("F1", CultureInfo.InvariantCulture);
                             customControl.Display_lbl_liquidation_pos(liq_price_1);
                         }
@@ -143,21 +143,21 @@ namespace delta
                         // Entry price has no null check, so a position without one throws and ends
                         // the loop in the generic catch, leaving earlier rows added and later rows
                         // missing.
-                        float avg_price = float.Parse((string)id["entry_price"], CultureInfo.InvariantCulture);
-                        string avg_price_1 = avg_price.ToString("F1", CultureInfo.InvariantCulture);
-                        customControl.Display_lbl_price_pos(avg_price_1);
-                        customControl.Display_lbl_price_pos_2(avg_price_1);
-                        customControl.Display_ent_modify_price_pos(avg_price_1);
+                        float entry_price = float.Parse((string)position["entry_price"], CultureInfo.InvariantCulture);
+                        string entry_price_text = entry_price.ToString("F1", CultureInfo.InvariantCulture);
+                        customControl.Display_lbl_price_pos(entry_price_text);
+                        customControl.Display_lbl_price_pos_2(entry_price_text);
+                        customControl.Display_ent_modify_price_pos(entry_price_text);
                         // Size is signed: a positive value is a long and a negative value is a
                         // short, so the absolute value is shown as quantity while the sign picks
                         // buy or sell below.
-                        float qtysize = Math.Abs(float.Parse((string)id["size"], CultureInfo.InvariantCulture));
+                        float qtysize = Math.Abs(float.Parse((string)position["size"], CultureInfo.InvariantCulture));
                         string qtysize_1 = qtysize.ToString("F0", CultureInfo.InvariantCulture);
                         customControl.Display_lbl_quantity_pos(qtysize_1);
                         customControl.Display_lbl_quantity_pos_2(qtysize_1);
                         // A size of exactly zero would fall to the else branch and show "sell",
                         // but the filter above has already removed zero-size rows.
-                        if (float.Parse((string)id["size"], CultureInfo.InvariantCulture) > 0)
+                        if (float.Parse((string)position["size"], CultureInfo.InvariantCulture) > 0)
                         {
                             customControl.Display_lbl_action_pos("buy");
                             customControl.Display_btn_squareoff_limit_pos("sell");
@@ -169,7 +169,7 @@ namespace delta
                         }
                         // Cashflow is quantity times entry price divided by 1000; for example 250
                         // contracts at 60000.0 gives 15000.00.
-                        float realized_cashflow = qtysize * avg_price / 1000;
+                        float realized_cashflow = qtysize * entry_price / 1000;
                         string realized_cashflow_string = realized_cashflow.ToString("F2", CultureInfo.InvariantCulture);
                         customControl.Display_lbl_realized_cashflow(realized_cashflow_string);
 
@@ -186,7 +186,7 @@ namespace delta
             {
                 this.Invoke(new Action(() =>
                 {
-                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message.ToString(), 1000);
+                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message, 1000);
                     NotificationForm.Show();
                 }));
             }
@@ -194,7 +194,7 @@ namespace delta
             {
                 this.Invoke(new Action(() =>
                 {
-                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message.ToString(), 1000);
+                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message, 1000);
                     NotificationForm.Show();
                 }));
             }
@@ -304,10 +304,9 @@ namespace delta
         }
 
         /// <summary>
-        /// The parameter receives a product symbol, not an id; one message subscribes both ticker
-        /// and level 2 order book for that symbol.
+        /// One message subscribes both ticker and level 2 order book for the product symbol.
         /// </summary>
-        private static async Task SubscribeSymbol(string _productid)
+        private static async Task SubscribeSymbol(string symbol)
         {
             // Create subscription message
             var tickerSubscribeMessage = new
@@ -320,12 +319,12 @@ namespace delta
                         new
                         {
                             name = "v2/ticker",
-                            symbols = new string[] { _productid }
+                            symbols = new string[] { symbol }
                         },
                         new
                         {
                             name = "l2_orderbook",
-                            symbols = new string[] { _productid }
+                            symbols = new string[] { symbol }
                         }
                     }
                 }
@@ -396,33 +395,33 @@ namespace delta
 
         private void btn_update_strike_Click(object sender, EventArgs e)
         {
-            List<string> checked_list_items = new List<string>();
+            List<string> btcusd_checked = new List<string>();
             for (int i = 0; i < list_btcusd_strike.Items.Count; i++)
             {
                 if (list_btcusd_strike.GetItemChecked(i))
                 {
-                    checked_list_items.Add(list_btcusd_strike.Items[i].ToString());
+                    btcusd_checked.Add(list_btcusd_strike.Items[i].ToString());
                 }
 
             }
 
-            List<string> checked_list_items_1 = new List<string>();
+            List<string> ethusd_checked = new List<string>();
             for (int i = 0; i < list_ethusd_strike.Items.Count; i++)
             {
                 if (list_ethusd_strike.GetItemChecked(i))
                 {
-                    checked_list_items_1.Add(list_ethusd_strike.Items[i].ToString());
+                    ethusd_checked.Add(list_ethusd_strike.Items[i].ToString());
                 }
 
             }
 
             // Checked items are keyed by their position in the checked list, "0", "1" and so on,
             // so the stored keys do not match the indexes in the full list.
-            var btcusd_data = checked_list_items
+            var btcusd_data = btcusd_checked
         .Select((value, index) => new KeyValuePair<string, string>($"{index}", value))
         .ToDictionary(pair => pair.Key, pair => pair.Value);
 
-            var ethusd_data = checked_list_items_1
+            var ethusd_data = ethusd_checked
         .Select((value, index) => new KeyValuePair<string, string>($"{index}", value))
         .ToDictionary(pair => pair.Key, pair => pair.Value);
 
@@ -573,16 +572,16 @@ namespace delta
             string newSign = BitConverter.ToString(signatureBytes).Replace("-", "").ToLower();
 
 
-            var headers = new Http.HttpRequestMessage
+            var request = new Http.HttpRequestMessage
             {
                 Method = Http.HttpMethod.Get,
                 RequestUri = new Uri(DeltaApiUrl + "/v2/wallet/balances")
             };
-            headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            headers.Headers.Add("api-key", ApiKey);
-            headers.Headers.Add("signature", newSign);
-            headers.Headers.Add("timestamp", newTime);
-            headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Add("api-key", ApiKey);
+            request.Headers.Add("signature", newSign);
+            request.Headers.Add("timestamp", newTime);
+            request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
 
 
 
@@ -591,7 +590,7 @@ namespace delta
                 using (Http.HttpClient client = new Http.HttpClient())
                 {
                     // Send the request through the client
-                    Http.HttpResponseMessage response = await client.SendAsync(headers);
+                    Http.HttpResponseMessage response = await client.SendAsync(request);
 
                     // Read response content
                     string jsonResponse = await response.Content.ReadAsStringAsync();
@@ -647,7 +646,7 @@ namespace delta
             {
                 this.Invoke(new Action(() =>
                 {
-                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message.ToString(), 1000);
+                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message, 1000);
                     NotificationForm.Show();
                 }));
             }
@@ -655,7 +654,7 @@ namespace delta
             {
                 this.Invoke(new Action(() =>
                 {
-                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message.ToString(), 1000);
+                    var NotificationForm = new shoonya.TimedMessageBoxForm(e.Message, 1000);
                     NotificationForm.Show();
                 }));
             }
