@@ -290,8 +290,8 @@ namespace delta
                             {
                                 // The product id lives in result.id; if result is missing, the
                                 // product id box stays empty from the clearing above.
-                                long userId = (long)resultObject["id"];
-                                ent_product_id_fut.Text = userId.ToString();
+                                long productId = (long)resultObject["id"];
+                                ent_product_id_fut.Text = productId.ToString();
 
                             }
                         }
@@ -331,13 +331,12 @@ namespace delta
 
                             string jsonMessage = Newtonsoft.Json.JsonConvert.SerializeObject(leverageMessage);
 
-                            var body = jsonMessage;
 
                             // The signed string is method, then timestamp, then path, then body,
                             // joined with no separator; the body must be the exact same JSON
                             // string that is sent as content, because any change in spacing or
                             // field order after signing makes the signature not match.
-                            var signatureData = method + newTime + path + body;
+                            var signatureData = method + newTime + path + jsonMessage;
                             Console.WriteLine(signatureData);
                             
                            
@@ -441,7 +440,7 @@ namespace delta
                                     // missing or not a whole number; the outer catch then only
                                     // logs it and the label keeps its previous text.
                                     long lev_fut = (long)resultObject["leverage"];
-                                    lbl_leverage_fut.Text = (string)lev_fut.ToString();
+                                    lbl_leverage_fut.Text = lev_fut.ToString();
                                 }
                             }
 
@@ -488,11 +487,10 @@ namespace delta
 
                     string jsonMessage = Newtonsoft.Json.JsonConvert.SerializeObject(orderMessage);
 
-                    var body = jsonMessage;
 
                     // Same signing order as the leverage request: method, timestamp, path, body,
                     // and the body is the same jsonMessage string that is posted below.
-                    var signatureData = method + newTime + path + body;
+                    var signatureData = method + newTime + path + jsonMessage;
                     Console.WriteLine(signatureData);
 
 
@@ -521,14 +519,14 @@ namespace delta
 
                     // The message box is shown through Invoke so that it is created on the form's
                     // UI thread.
-                    void i()
+                    void ShowResponse()
                     {
                         // The raw response text is shown for ten seconds, whether the order was
                         // accepted or rejected.
                         var tick_form = new TimedMessageBoxForm(jsonResponse, 10000);
                         tick_form.Show();
                     }
-                    Invoke(new Action(() => i()));
+                    Invoke(new Action(ShowResponse));
                 }
             }
             catch (Exception ex)

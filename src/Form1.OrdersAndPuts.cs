@@ -47,8 +47,8 @@ namespace delta
                         // parent's Controls, which shifts the later indices down.
                         for (int i = LayoutPanel_order.Controls.Count - 1; i >= 0; i -= 1)
                         {
-                            Control control2 = LayoutPanel_order.Controls[i];
-                            control2.Dispose();
+                            Control control = LayoutPanel_order.Controls[i];
+                            control.Dispose();
                         }
                     }
                 }));
@@ -73,8 +73,8 @@ namespace delta
                     {
                         for (int i = LayoutPanel_trigger.Controls.Count - 1; i >= 0; i -= 1)
                         {
-                            Control control2 = LayoutPanel_trigger.Controls[i];
-                            control2.Dispose();
+                            Control control = LayoutPanel_trigger.Controls[i];
+                            control.Dispose();
                         }
                     }
                 }));
@@ -114,85 +114,85 @@ namespace delta
             // dashes and lowering the case turns the 32-byte HMAC into 64 lowercase hex
             // characters.
             var newSign = BitConverter.ToString(signatureBytes).Replace("-", "").ToLower();
-            var headers = new HttpRequestMessage
+            var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
                 RequestUri = new Uri($"{DeltaApiUrl}/v2/orders"),
             };
-            headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            headers.Headers.Add("api-key", ApiKey);
-            headers.Headers.Add("signature", newSign);
-            headers.Headers.Add("timestamp", newTime);
-            headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+            request.Headers.Add("api-key", ApiKey);
+            request.Headers.Add("signature", newSign);
+            request.Headers.Add("timestamp", newTime);
+            request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
 
             try
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    var response = await client.SendAsync(headers);
+                    var response = await client.SendAsync(request);
                     var jsonResponse = await response.Content.ReadAsStringAsync();
-                    Console.WriteLine(jsonResponse.ToString());
+                    Console.WriteLine(jsonResponse);
                     JObject obj = JsonConvert.DeserializeObject<JObject>(jsonResponse);
 
                     // Recursive descent with a filter matches any object whose state is 'open', at
                     // any depth in the response. SelectTokens is lazy, so Count() and the foreach
                     // each run the query again.
-                    var open_Objects = obj.SelectTokens("..[?(@.state == 'open')]");
-                    int total_open_order = open_Objects.Count();
+                    var openOrders = obj.SelectTokens("..[?(@.state == 'open')]");
+                    int total_open_order = openOrders.Count();
                     // Tab pages 4 and 5 are addressed by position. Reordering the tabs changes
                     // which captions get the counts.
                     tabControl1.TabPages[4].Text = $"Open {total_open_order}";
 
                     int index = 0;
-                    foreach (JToken id in open_Objects)
+                    foreach (JToken order in openOrders)
                     {
-                        var current_state = (string)id["state"];
+                        var current_state = (string)order["state"];
                         index += 1;
-                        var customControl = new delta.open_order();
+                        var customControl = new open_order();
                         string limit = ent_limit_diff.Text;
                         customControl.Display_lbl_limit_diff_ord(limit);
                         customControl.Display_lbl_number_ord(index.ToString());
-                        customControl.Display_lbl_product_symbol_ord((string)id["product_symbol"]);
-                        customControl.Display_lbl_product_id_ord((string)id["product_id"]);
-                        customControl.Display_lbl_orderid_ord((string)id["id"]);
+                        customControl.Display_lbl_product_symbol_ord((string)order["product_symbol"]);
+                        customControl.Display_lbl_product_id_ord((string)order["product_id"]);
+                        customControl.Display_lbl_orderid_ord((string)order["id"]);
                         // SubscribeSymbol is called once per order, so a symbol with several open
                         // orders is passed several times on every refresh.
-                        SubscribeSymbol((string)id["product_symbol"]);
+                        SubscribeSymbol((string)order["product_symbol"]);
 
-                        customControl.Display_lbl_price_ord((string)id["limit_price"]);
-                        customControl.Display_ent_modify_price_ord((string)id["limit_price"]);
-                        customControl.Display_lbl_quantity_ord((string)id["size"]);
-                        customControl.Display_lbl_quantity_ord_2((string)id["size"]);
-                        customControl.Display_lbl_action_ord((string)id["side"]);
+                        customControl.Display_lbl_price_ord((string)order["limit_price"]);
+                        customControl.Display_ent_modify_price_ord((string)order["limit_price"]);
+                        customControl.Display_lbl_quantity_ord((string)order["size"]);
+                        customControl.Display_lbl_quantity_ord_2((string)order["size"]);
+                        customControl.Display_lbl_action_ord((string)order["side"]);
 
                         LayoutPanel_order.Invoke(new MethodInvoker(() => LayoutPanel_order.Controls.Add(customControl)));
 
 
 
                     }
-                    var pending_Objects = obj.SelectTokens("..[?(@.state == 'pending')]");
-                    int total_open_pending = pending_Objects.Count();
+                    var pendingOrders = obj.SelectTokens("..[?(@.state == 'pending')]");
+                    int total_open_pending = pendingOrders.Count();
                     tabControl1.TabPages[5].Text = $"Trigger {total_open_pending}";
                     int index_pending = 0;
-                    foreach (JToken id in pending_Objects)
+                    foreach (JToken order in pendingOrders)
                     {
                         index_pending += 1;
-                        var customControl = new delta.open_trigger();
+                        var customControl = new open_trigger();
                         string limit = ent_limit_diff.Text;
                         customControl.Display_lbl_limit_diff_ord(limit);
                         customControl.Display_lbl_number_ord(index_pending.ToString());
-                        customControl.Display_lbl_product_symbol_ord((string)id["product_symbol"]);
-                        customControl.Display_lbl_product_id_ord((string)id["product_id"]);
-                        customControl.Display_lbl_orderid_ord((string)id["id"]);
-                        SubscribeSymbol((string)id["product_symbol"]);
+                        customControl.Display_lbl_product_symbol_ord((string)order["product_symbol"]);
+                        customControl.Display_lbl_product_id_ord((string)order["product_id"]);
+                        customControl.Display_lbl_orderid_ord((string)order["id"]);
+                        SubscribeSymbol((string)order["product_symbol"]);
 
-                        customControl.Display_lbl_price_ord((string)id["limit_price"]);
-                        customControl.Display_ent_modify_price_ord((string)id["limit_price"]);
-                        customControl.Display_lbl_stoploss_ord((string)id["stop_price"]);
-                        customControl.Display_ent_modify_stoploss_ord((string)id["stop_price"]);
-                        customControl.Display_lbl_quantity_ord((string)id["size"]);
-                        customControl.Display_lbl_quantity_ord_2((string)id["size"]);
-                        customControl.Display_lbl_action_ord((string)id["side"]);
+                        customControl.Display_lbl_price_ord((string)order["limit_price"]);
+                        customControl.Display_ent_modify_price_ord((string)order["limit_price"]);
+                        customControl.Display_lbl_stoploss_ord((string)order["stop_price"]);
+                        customControl.Display_ent_modify_stoploss_ord((string)order["stop_price"]);
+                        customControl.Display_lbl_quantity_ord((string)order["size"]);
+                        customControl.Display_lbl_quantity_ord_2((string)order["size"]);
+                        customControl.Display_lbl_action_ord((string)order["side"]);
 
                         LayoutPanel_trigger.Invoke(new MethodInvoker(() => LayoutPanel_trigger.Controls.Add(customControl)));
 
@@ -205,7 +205,7 @@ namespace delta
                 Invoke(new Action(() =>
                 {
 
-                    TimedMessageBoxForm form = new TimedMessageBoxForm(ex.Message.ToString(), 1000);
+                    TimedMessageBoxForm form = new TimedMessageBoxForm(ex.Message, 1000);
                     form.Show();
 
                 }));
@@ -324,7 +324,7 @@ namespace delta
             {
                 Invoke(new Action(() =>
                 {
-                    TimedMessageBoxForm form = new TimedMessageBoxForm(ex.Message.ToString(), 1000);
+                    TimedMessageBoxForm form = new TimedMessageBoxForm(ex.Message, 1000);
                     form.Show();
                 }));
             }
@@ -389,12 +389,8 @@ namespace delta
             ent_ltp_pe.Text = "";
 
 
-            string ri = ent_right_pe.Text;
-            string sy = com_symbol_pe.Text;
-            string st = com_strike_pe.Text;
-            string exp = com_expiry_pe.Text;
             // The instrument name joins right, symbol, strike and expiry with "-", in that order.
-            string sym = ri + "-" + sy + "-" + st + "-" + exp;
+            string sym = ent_right_pe.Text + "-" + com_symbol_pe.Text + "-" + com_strike_pe.Text + "-" + com_expiry_pe.Text;
             ent_ins_pe.Text = sym;
             SubscribeSymbol(sym);
 
@@ -408,15 +404,15 @@ namespace delta
                     // The symbol is read back from the box set just above. This product lookup is
                     // sent without api-key or signature headers.
                     string symbol = ent_ins_pe.Text;
-                    Console.WriteLine(symbol.ToString());
-                    var headers = new HttpRequestMessage
+                    Console.WriteLine(symbol);
+                    var request = new HttpRequestMessage
                     {
                         Method = HttpMethod.Get,
                         RequestUri = new Uri($"{DeltaApiUrl}/v2/products/" + symbol),
                     };
-                    headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                    headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
-                    var response = await client.SendAsync(headers);
+                    request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+                    var response = await client.SendAsync(request);
                     var jsonResponse = await response.Content.ReadAsStringAsync();
 
                     JObject fullObject = JObject.Parse(jsonResponse);
@@ -425,12 +421,12 @@ namespace delta
 
                     if (resultObject != null)
                     {
-                        long userId = (long)resultObject["id"];
+                        long productId = (long)resultObject["id"];
 
                         // Later steps read the product id from this box, not from a variable. If
                         // the lookup fails, the box stays empty from the clearing above, and the
                         // leverage steps are skipped.
-                        ent_productid_pe.Text = userId.ToString();
+                        ent_productid_pe.Text = productId.ToString();
 
                     }
 
@@ -451,7 +447,7 @@ namespace delta
                 using (HttpClient client = new HttpClient())
                 {
                     string product_id = ent_productid_pe.Text;
-                    string leverage_fut = ent_leverage_limit.Text; ;
+                    string leverage_pe = ent_leverage_limit.Text;
                     DateTime d = DateTime.UtcNow;
                     DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     string newTime = ((int)(d - epoch).TotalSeconds).ToString();
@@ -459,18 +455,17 @@ namespace delta
                     string path = "/v2/products/" + product_id + "/orders/leverage";
                     var leverageMessage = new
                     {
-                        leverage = leverage_fut,
+                        leverage = leverage_pe,
                     };
 
 
 
                     var jsonMessage = JsonConvert.SerializeObject(leverageMessage);
-                    string body = jsonMessage;
                     // For a POST the JSON body is appended to the signed text. jsonMessage is used
                     // both here and as the request content, so the signed bytes and the sent bytes
                     // are the same. The leverage comes from a text box and is serialized as a JSON
                     // string, for example {"leverage":"10"}.
-                    string signatureData = method + newTime + path + body;
+                    string signatureData = method + newTime + path + jsonMessage;
                     Console.WriteLine(signatureData);
                     byte[] signatureDataBytes = Encoding.UTF8.GetBytes(signatureData);
                     byte[] apiSecretBytes = Encoding.UTF8.GetBytes(ApiSecret);
@@ -520,23 +515,23 @@ namespace delta
 
                     //create the HttpRequestMessage object
 
-                    var headers = new HttpRequestMessage
+                    var request = new HttpRequestMessage
                     {
 
                         Method = HttpMethod.Get,
                         RequestUri = new Uri($"{DeltaApiUrl}/v2/products/" + product_id + "/orders/leverage"),
 
                     };
-                    headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                    headers.Headers.Add("api-key", ApiKey);
-                    headers.Headers.Add("signature", newSign);
-                    headers.Headers.Add("timestamp", newTime);
-                    headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+                    request.Headers.Add("api-key", ApiKey);
+                    request.Headers.Add("signature", newSign);
+                    request.Headers.Add("timestamp", newTime);
+                    request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
 
                     using (HttpClient client2 = new HttpClient())
                     {
-                        var response = await client2.SendAsync(headers);
+                        var response = await client2.SendAsync(request);
                         var jsonResponse = await response.Content.ReadAsStringAsync();
 
                         JObject fullObject = JObject.Parse(jsonResponse);
@@ -547,9 +542,9 @@ namespace delta
                         {
                             // The label shows the leverage the exchange reports back, not the
                             // value that was requested.
-                            long lev_fut = (long)resultObject["leverage"];
+                            long lev_pe = (long)resultObject["leverage"];
 
-                            lbl_leverage_pe.Text = lev_fut.ToString();
+                            lbl_leverage_pe.Text = lev_pe.ToString();
                         }
                     }
 
