@@ -148,11 +148,11 @@ namespace delta
                                         // in the panel are skipped.
                                         if (control is open_position openPos)
                                         {
-                                            var symbol1 = openPos.Getsymbol();
+                                            var rowSymbol = openPos.Getsymbol();
                                             // Matching is an exact, case-sensitive string compare.
                                             // Every row with that symbol is updated, not just the
                                             // first one.
-                                            if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
+                                            if (symbol.ToString() == rowSymbol && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
                                                 // Close is parsed to float here, unlike the top
@@ -193,8 +193,8 @@ namespace delta
                                         {
                                             // This follows the same matching and float rules as
                                             // the position rows.
-                                            var symbol1 = openOrder.Getsymbol();
-                                            if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
+                                            var rowSymbol = openOrder.Getsymbol();
+                                            if (symbol.ToString() == rowSymbol && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
                                                 var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
@@ -229,8 +229,8 @@ namespace delta
                                         {
                                             // This follows the same matching and float rules as
                                             // the position rows.
-                                            var symbol1 = openTrigger.Getsymbol();
-                                            if (symbol.ToString() == symbol1 && obj["close"] != null && obj["mark_price"] != null)
+                                            var rowSymbol = openTrigger.Getsymbol();
+                                            if (symbol.ToString() == rowSymbol && obj["close"] != null && obj["mark_price"] != null)
                                             {
                                                 var closeElement = obj["close"];
                                                 var ltp = float.Parse(closeElement.ToString(), CultureInfo.InvariantCulture);
@@ -487,11 +487,11 @@ namespace delta
                                         {
                                             if (control is open_position openPos)
                                             {
-                                                var symbol1 = openPos.Getsymbol();
+                                                var rowSymbol = openPos.Getsymbol();
 
                                                 // Unlike the ticker path, this match does not check
                                                 // for close or mark_price.
-                                                if (symbol.ToString() == symbol1)
+                                                if (symbol.ToString() == rowSymbol)
                                                 {
 
                                                     // If a side has fewer than three levels, the loop
@@ -541,9 +541,9 @@ namespace delta
                                         {
                                             if (control is open_order openOrd)
                                             {
-                                                var symbol1 = openOrd.Getsymbol();
+                                                var rowSymbol = openOrd.Getsymbol();
 
-                                                if (symbol.ToString() == symbol1)
+                                                if (symbol.ToString() == rowSymbol)
                                                 {
 
                                                     var buy1limit = obj["buy"][0]["limit_price"];
@@ -590,9 +590,9 @@ namespace delta
                                         {
                                             if (control is open_trigger openTrigger)
                                             {
-                                                var symbol1 = openTrigger.Getsymbol();
+                                                var rowSymbol = openTrigger.Getsymbol();
 
-                                                if (symbol.ToString() == symbol1)
+                                                if (symbol.ToString() == rowSymbol)
                                                 {
 
                                                     var buy1limit = obj["buy"][0]["limit_price"];
