@@ -253,10 +253,10 @@ namespace delta
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    var headers = new HttpRequestMessage(HttpMethod.Get, DeltaApiUrl + "/v2/products/" + sym);
-                    headers.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                    headers.Headers.Add("User-Agent", "CSharp-HttpClient-App");
-                    var response = await client.SendAsync(headers);
+                    var request = new HttpRequestMessage(HttpMethod.Get, DeltaApiUrl + "/v2/products/" + sym);
+                    request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    request.Headers.Add("User-Agent", "CSharp-HttpClient-App");
+                    var response = await client.SendAsync(request);
                     JObject resultObject = JObject.Parse(await response.Content.ReadAsStringAsync())["result"] as JObject;
                     if (resultObject != null)
                     {
